@@ -1,0 +1,11 @@
+namespace IsoDesign
+{
+    public enum AreaLoadType
+    {
+        /// <summary>
+        /// auto is 0 and is the default value.
+        /// </summary>
+        auto,
+        manual
+    }
+}
