@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DevExpress.Mvvm.Native;
-using DevExpress.Xpf.Grid;
 
 namespace IsoDesign
 {

@@ -4,10 +4,8 @@ using System.IO;
 using System.Linq;
 using IsoDesign.Common.Ext;
 using SharpFELib;
-using DevExpress.Xpf.Core.Native;
 using FileMode = System.IO.FileMode;
 using System.Windows;
-using EdgeType = IsoDesign.FEMmodel.EdgeType;
 using MessageBox = System.Windows.MessageBox;
 
 namespace IsoDesign

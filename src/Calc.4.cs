@@ -1,4 +1,3 @@
-using DevExpress.Mvvm.Native;
 using Newtonsoft.Json;
 using SharpFELib;
 using System;

@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using DevExpress.Xpf.Editors;
 namespace IsoDesign
 {
     public partial class Calc
     {
-        static double minEleSize;
         /// <summary>
         /// Lays one vertical edge run into vertList as pieces that touch end to end: bottom/top
         /// fillers, optional 0.5 m end pieces, whole 1 m pieces, then one remainder piece. posNr is

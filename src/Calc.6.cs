@@ -5,13 +5,11 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using IsoDesign.Views;
-using DevExpress.Mvvm.Native;
 
 namespace IsoDesign
 {
     public partial class Calc
     {
-        private static double minEleSize;
         /// <summary>
         /// Fügt die Isodämmelemente anhand der eingegebenen Werte auf einem Randsegment ein
         /// </summary>

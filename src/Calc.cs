@@ -8,14 +8,6 @@ namespace IsoDesign {
 
         private MainWindow main;
 
-        /// <summary>
-        /// Static, so every Calc instance shares these mesh settings; setting one changes all.
-        /// </summary>
-        private static double meshTopBorder;
-
-        private static double meshSideBorder;
-
-        private static double minEleSize;
 
         private static double maxUz;
 

@@ -1,7 +1,5 @@
 using IsoDesign.Converters;
 using IsoDesign.Data;
-using IsoDesign.Details;
-using IsoDesign.Settings;
 using IsoDesign.Views;
 using MathNet.Numerics.LinearAlgebra;
 using System;

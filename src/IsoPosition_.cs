@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using DevExpress.Mvvm.Native;
-using DevExpress.Xpf.Editors;
 using IsoDesign.Data;
 using Newtonsoft.Json;
 

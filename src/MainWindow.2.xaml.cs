@@ -5,7 +5,6 @@ using DevExpress.Xpf.Grid;
 using DevExpress.XtraReports.Parameters;
 using IsoDesign.Data;
 using IsoDesign.Dialogs;
-using IsoDesign.Enums;
 using IsoDesign.Views;
 using System;
 using System.Collections.Generic;

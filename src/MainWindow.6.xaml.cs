@@ -17,7 +17,6 @@ using DevExpress.Xpf.Core;
 
 using System;
 using Newtonsoft.Json;
-using SharpFE;
 using DevExpress.XtraReports.UI;
 using IsoDesign.Dialogs;
 using System.Net.Http;
@@ -34,8 +33,6 @@ namespace IsoDesign
 {
     public partial class MainWindow
     {
-        public bool intern = false;
-        public BatchReportWindow printSelection;
 
         private void ckBalconyType_ItemClick(object sender, ItemClickEventArgs e)
         {

@@ -1,4 +1,3 @@
-using CodeCapital;
 using DevExpress.Printing;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Controls;
@@ -11,9 +10,7 @@ using DevExpress.Xpf.Editors.Helpers;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Layout.Core;
 using DevExpress.Xpf.Ribbon;
-using ExcelToPDF;
 using IsoDesign.Data;
-using IsoDesign.ViewModel;
 using IsoDesign.Views;
 using Microsoft.Win32;
 using Newtonsoft.Json;

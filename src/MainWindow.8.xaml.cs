@@ -11,7 +11,6 @@ using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Ribbon;
-using SharpFELib;
 using LanguageListDE;
 using IsoDesign.Data;
 

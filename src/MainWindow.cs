@@ -9,16 +9,13 @@ using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Editors.Validation.Native;
 using DevExpress.Xpf.Layout.Core;
-using IsoDesign.Controls;
 using IsoDesign.Data;
 using IsoDesign.Dialogs;
-using IsoDesign.REDemo;
 using MathNet.Numerics.LinearAlgebra.Double;
 using MathNet.Numerics.LinearAlgebra.Double.Solvers;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json.Linq;
-using SharpFELib;
 
 namespace IsoDesign
 {

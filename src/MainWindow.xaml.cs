@@ -14,25 +14,17 @@ using System.Net.Mail;
 using Newtonsoft;
 using DevExpress.Xpf.Docking;
 using DevExpress.Xpf.Printing.Native;
-using EilCalculation.IsoDesignImplementation;
-using EilCalculation.IsoDesignInterface;
-using EilCalculation.WallsFree;
 using DevExpress.Xpf.Docking.Base;
 using DevExpress.Xpf.Bars;
 using IsoDesign.Dialogs;
 using DevExpress.Xpf.Grid.HitTest;
 using DevExpress.Xpf.Layout.Core;
-using IsoDesign.Models;
-using IsoDesign.UserControls;
 using IsoDesign.Views;
 using System.Windows.Threading;
 using DevExpress.Xpf.Docking.Platform;
 using DevExpress.Xpf.Docking.Platform.Windows;
 using System.Net.NetworkInformation;
-using ExcelExportHelper;
 using MathNet.Numerics.LinearAlgebra;
-using IsoMail.Core;
-using EilCalculation.FormsV2;
 using DevExpress.Xpf.Ribbon;
 
 namespace IsoDesign

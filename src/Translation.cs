@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using IsoDesign.Data;
-using IsoDesign.Utils;
 
 namespace IsoDesign
 {

@@ -5,9 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Shapes;
 using IsoDesign.Data;
-using IsoDesign.Loads;
-using IsoDesign.Results;
-using IsoDesign.Tools;
 using DevExpress.Xpf.Editors;
 
 namespace IsoDesign

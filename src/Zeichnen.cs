@@ -4,9 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Shapes;
-using FELib;
 using IsoDesign.Data;
-using IsoDesign.ViewModels;
 using IsoDesign.Views;
 using static IsoDesign.Data.Const;
 
@@ -68,10 +66,6 @@ namespace IsoDesign
         /// Abstand der Systemskizze vom Rand des Papiers für den Ausdruck.
         /// </summary>
         public const double abstandPrint = 0.5;
-        /// <summary>
-        /// Schriftgröße in der Bemaßung.
-        /// </summary>
-        public double fontSize;
 
         #endregion
 

@@ -1,4 +1,3 @@
-using DevExpress.Xpf.Core;
 using IsoDesign.Data;
 using IsoDesign.Views;
 using System;

@@ -7,7 +7,6 @@ using System.Windows.Documents;
 using DevExpress.Xpf.Editors;
 using IsoDesign.Data;
 using System.Windows.Controls.Primitives;
-using IsoDesign.Data.FreeEdgeCE;
 
 namespace IsoDesign.Views
 {
