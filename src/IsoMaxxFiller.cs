@@ -1,0 +1,15 @@
+namespace IsoDesign
+{
+    /// <summary>
+    /// ISOMAXX Füllstück ohne Bewehrung: eine Stufe, schraffiert gezeichnet
+    /// </summary>
+    public class IsoMaxxFiller : IsoTyp
+    {
+        public static readonly string[] MomentenTragstufe = { "IM Filler" };
+
+        public override int Count_mt() => 1;
+        public override int Count_qt() => 1;
+        public override string Get_MomentenTragstufe(int mt) => MomentenTragstufe[mt];
+        public override bool hatched() => true;
+    }
+}

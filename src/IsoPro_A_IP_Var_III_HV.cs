@@ -1,0 +1,9 @@
+namespace IsoDesign
+{
+    /// <summary>
+    /// Variante III_HV (Platte oben)
+    /// </summary>
+    public class IsoPro_A_IP_Var_III_HV : IsoPro_A_IP_Var
+    {
+    }
+}

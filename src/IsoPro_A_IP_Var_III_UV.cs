@@ -1,0 +1,9 @@
+namespace IsoDesign
+{
+    /// <summary>
+    /// Variante III_UV (Platte unten)
+    /// </summary>
+    public class IsoPro_A_IP_Var_III_UV : IsoPro_A_IP_Var
+    {
+    }
+}

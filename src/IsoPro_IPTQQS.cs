@@ -1,0 +1,17 @@
+namespace IsoDesign
+{
+    /// <summary>
+    /// ISOPRO Kurzelement für Querkraft in beiden Richtungen
+    /// </summary>
+    public class IsoPro_IPTQQS : IsoTypKurz
+    {
+        public static readonly string[] MomentenTragstufe = { "IPTQQS" };
+
+        public override string Get_MomentenTragstufe(int mt) => MomentenTragstufe[mt];
+        /// <summary>
+        /// Shear both ways: the minus side matches the plus side.
+        /// </summary>
+        public override double Get_vRd_minus(int fck, int mt, int qt) => Get_vRd_plus(fck, mt, qt);
+        public override int Get_AnzDLagerMinus(int qt, int mt) => Get_AnzDLagerPlus(qt, mt);
+    }
+}

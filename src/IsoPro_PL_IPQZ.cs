@@ -1,0 +1,12 @@
+namespace IsoDesign
+{
+    /// <summary>
+    /// ISOPRO (Polen) Kurzelement, Z-Ausführung von IPQS
+    /// </summary>
+    public class IsoPro_PL_IPQZ : IsoTypKurz
+    {
+        public static readonly string[] MomentenTragstufe = { "IPQZ" };
+
+        public override string Get_MomentenTragstufe(int mt) => MomentenTragstufe[mt];
+    }
+}
