@@ -292,7 +292,7 @@ namespace IsoDesign
             {
                 // Short free-edge elements also offer a short variant and the matching alternative
                 // type. For types not listed, these stay plain IsoTyp instances.
-                if (ele.isKurzEle && ele.randTyp == EdgeType.frei)
+                if (ele.isKurzEle && ele.randTyp == EdgeType.gelenkig)
                 {
                     if (ele.isoTyp is IsoPro_IPQS)
                     {
@@ -451,7 +451,7 @@ namespace IsoDesign
                 ele.valid = true;
                 gewaehlt = true;
             }
-            if (ele.randTyp == EdgeType.eingespannt || ele.randTyp == EdgeType.frei)
+            if (ele.randTyp == EdgeType.eingespannt || ele.randTyp == EdgeType.gelenkig)
             {
                 if (ele.isCE && ele.randTyp == EdgeType.eingespannt && position.DaemmungTyp == DampingType.ISOPRO120)
                 {
@@ -624,7 +624,7 @@ namespace IsoDesign
                         // match the product length to 5 decimals; IP120_Var needs the minimum wall
                         // height.
                         if ((position.GetParent().GetParent().Code != Code.Poland || position.AnschlussTyp == 0 || isoTyp.Get_vRd_minus(betonKlasse, me, i - va) == 0.0)
-                            && (position.BalkonTyp != BalconyType.Free || !ele.isKurzEle || ele.randTyp != EdgeType.frei || Math.Round(ele.length, 5) == isoTyp.Get_lengthKurzEle(i - va) / 1000.0)
+                            && (position.BalkonTyp != BalconyType.Free || !ele.isKurzEle || ele.randTyp != EdgeType.gelenkig || Math.Round(ele.length, 5) == isoTyp.Get_lengthKurzEle(i - va) / 1000.0)
                             && (!(ele.isoTyp is IP120_Var) || position.hWand >= ele.isoTyp.Get_MinhWand(me)))
                         {
                             ip_ts[me, i].valid = true;
@@ -678,7 +678,7 @@ namespace IsoDesign
             mainWindow.tragstufenResults.EinheitMEd.Content = "[kNm/m]";
             mainWindow.tragstufenResults.EinheitVEd.Content = "[kN/m]";
             double result = 1.0;
-            if (ele.isKurzEle && ele.randTyp == EdgeType.frei)
+            if (ele.isKurzEle && ele.randTyp == EdgeType.gelenkig)
             {
                 if (position.BalkonTyp == BalconyType.Loggia)
                 {

@@ -82,7 +82,7 @@ namespace IsoDesign
 
                 // xMin to yMax bound the slab outline of each balcony type, and an edge is matched
                 // against them to find its side. An unknown type keeps all four at 0.
-                if (position.BalkonTyp == BalconyType.Normal)
+                if (position.BalkonTyp == BalconyType.Basic)
                 {
                     xMin = 0;
                     xMax = position.LaengeX1;

@@ -550,7 +550,7 @@ namespace IsoDesign
             var position = Global.projects.CurrentProject.CurrentBauteil.CurrentPosition;
             // Short elements on free edges go through SetKurzElement. That call keeps the Z/S
             // choice that was made before, which is read from the type the element already has.
-            if (ele.isKurzEle && ele.randTyp == EdgeType.frei)
+            if (ele.isKurzEle && ele.randTyp == EdgeType.gelenkig)
             {
                 switch (ele.memberType)
                 {
@@ -655,7 +655,7 @@ namespace IsoDesign
                     }
                     
                 }
-                else if (ele.randTyp == EdgeType.frei)
+                else if (ele.randTyp == EdgeType.gelenkig)
                 {
                     if (position.DaemmungTyp == DampingType.ISOPRO)
                     {
@@ -754,7 +754,7 @@ namespace IsoDesign
                                 }
                             }
                         }
-                        else if (ele.randTyp == EdgeType.frei)
+                        else if (ele.randTyp == EdgeType.gelenkig)
                         {
                             if (position.DaemmungTyp == DampingType.ISOPRO)
                             {
@@ -799,7 +799,7 @@ namespace IsoDesign
                                 }
                             }
                         }
-                        else if (ele.randTyp == EdgeType.frei)
+                        else if (ele.randTyp == EdgeType.gelenkig)
                         {
                             if (position.DaemmungTyp == DampingType.ISOPRO)
                             {
@@ -841,7 +841,7 @@ namespace IsoDesign
                                 }
                             }
                         }
-                        else if (ele.randTyp == EdgeType.frei)
+                        else if (ele.randTyp == EdgeType.gelenkig)
                         {
                             if (position.DaemmungTyp == DampingType.ISOPRO)
                             {

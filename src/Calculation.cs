@@ -29,7 +29,7 @@ namespace IsoDesign
             ele.memberType = position.AnschlussTyp;
 
             // Stellt sicher, dass die CV 30 Steckeinlage nur aktiviert wird, wenn der Typ stimmt und bei der Dämmung gerade "ohne" gewählt ist.
-            if (Const.cv30CodeList.Contains((position.GetParent().GetParent().Code)) && (position.DaemmungTyp == DampingType.Null))
+            if (Const.cv30CodeList.Contains((position.GetParent().GetParent().Code)) && (position.DaemmungTyp == DampingType.ISOPRO))
             {
                 ele.isoProp.rbcv30.Visibility = Visibility.Visible;
             }

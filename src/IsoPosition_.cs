@@ -958,9 +958,9 @@ namespace IsoDesign
     /// Shown in percent: the stored factor 1.0 appears as 100, and entering 85 stores 0.85. Raising
     /// "Eta_m" runs the limit check.
     /// </summary>
-    public double Eta_m_ { get { return _eta_m * 100.0; } set { if (_eta_m/100.0 == value) return; _eta_m = value / 100.0; RaisePropertyChanged("Eta_m"); }}
+    public double Eta_m_ { get { return _eta_m * 100.0; } set { if (_eta_m*100.0 == value) return; _eta_m = value / 100.0; RaisePropertyChanged("Eta_m"); }}
     public double Eta_v { get { return _eta_v; }set { if (_eta_v == value) return; _eta_v = value; RaisePropertyChanged("Eta_v"); } }
-    public double Eta_v_ { get { return _eta_v * 100.0; } set { if (_eta_v/100.0 == value) return; _eta_v = value / 100.0; RaisePropertyChanged("Eta_v"); }}
+    public double Eta_v_ { get { return _eta_v * 100.0; } set { if (_eta_v*100.0 == value) return; _eta_v = value / 100.0; RaisePropertyChanged("Eta_v"); }}
     public int FontSizeForces { get { return fontSizeForces; }set { if (fontSizeForces == value) return; fontSizeForces = value; }}
     public double MeshSizeBasic { get { return _meshSizeBasic; }set { if (_meshSizeBasic == value) return; _meshSizeBasic = value; } }
     [JsonIgnore]
@@ -1467,7 +1467,7 @@ namespace IsoDesign
               // other DampingType the Maxx limit. The same split applies to the other balcony
               // types below.
               max=Const.maxLxLeverPro;
-              if (DaemmungTyp!=DampingType.Pro)
+              if (DaemmungTyp!=DampingType.ISOPRO)
                 max=Const.maxLxLeverMaxx;
               if (LaengeX1<Const.minLxLever) {
                 str=string.Format(MainWindow.Sprachliste[111],Const.minLxLever*laengenEinheitWert,laengenEinheit);
@@ -1499,7 +1499,7 @@ namespace IsoDesign
             inputFehler.LaengeX2 = null;
             if (BalkonTyp==BalconyType.Loggia) {
               max=Const.maxLxLoggiaPro;
-              if (DaemmungTyp!=DampingType.Pro)
+              if (DaemmungTyp!=DampingType.ISOPRO)
                 max=Const.maxLxLoggiaMaxx;
               if (LaengeX2<Const.minLxLoggia) {
                 str=string.Format(MainWindow.Sprachliste[115],Const.minLxLoggia*laengenEinheitWert,laengenEinheit);
@@ -1547,7 +1547,7 @@ namespace IsoDesign
             inputFehler.LaengeX3 = null;
             if (BalkonTyp==BalconyType.InsideCorner) {
               max=Const.maxLxInnerPro;
-              if (DaemmungTyp!=DampingType.Pro)
+              if (DaemmungTyp!=DampingType.ISOPRO)
                 max=Const.maxLxInnerMaxx;
               if (LaengeX3<Const.minLxInner) {
                 str=string.Format(MainWindow.Sprachliste[120],Const.minLxInner*laengenEinheitWert,laengenEinheit);
@@ -1564,7 +1564,7 @@ namespace IsoDesign
             inputFehler.LaengeY3 = null;
             if (BalkonTyp==BalconyType.InsideCorner) {
               max=Const.maxLyInnerPro;
-              if (DaemmungTyp!=DampingType.Pro)
+              if (DaemmungTyp!=DampingType.ISOPRO)
                 max=Const.maxLyInnerMaxx;
               if (LaengeY3<Const.minLyInner) {
                 str=string.Format(MainWindow.Sprachliste[122],Const.minLyInner*laengenEinheitWert,laengenEinheit);
@@ -1603,7 +1603,7 @@ namespace IsoDesign
             inputFehler.LaengeX4 = null;
             if (BalkonTyp==BalconyType.OutsideCorner) {
               max=Const.maxLxOuterPro;
-              if (DaemmungTyp!=DampingType.Pro)
+              if (DaemmungTyp!=DampingType.ISOPRO)
                 max=Const.maxLxOuterMaxx;
               if (LaengeX4<Const.minLxOuter) {
                 str=string.Format(MainWindow.Sprachliste[126],Const.minLxOuter*laengenEinheitWert,laengenEinheit);
@@ -1620,7 +1620,7 @@ namespace IsoDesign
             inputFehler.LaengeY4 = null;
             if (BalkonTyp==BalconyType.OutsideCorner) {
               max=Const.maxLyOuterPro;
-              if (DaemmungTyp!=DampingType.Pro)
+              if (DaemmungTyp!=DampingType.ISOPRO)
                 max=Const.maxLyOuterMaxx;
               if (LaengeY4<Const.minLyOuter) {
                 str=string.Format(MainWindow.Sprachliste[128],Const.minLyOuter*laengenEinheitWert,laengenEinheit);

@@ -132,7 +132,7 @@ namespace IsoDesign
                 // The balcony outline is looked up on the canvas that matches the balcony type,
                 // because Free balconies are drawn on their own canvas.
                 Canvas Zeichenfeld = ZeichenfeldStandard;
-                if (Position_.BalkonTyp == BalconyType.Free)
+                if (Position_.BalkonTyp == IsoDesign.BalconyType.Free)
                 {
                     Zeichenfeld = ZeichenfeldFree;
                 }
@@ -444,7 +444,7 @@ namespace IsoDesign
             try
             {
                 IsoPosition_ Position_ = Global.projects.CurrentProject.CurrentBauteil.CurrentPosition;
-                if (Position_.BalkonTyp != BalconyType.Free)
+                if (Position_.BalkonTyp != IsoDesign.BalconyType.Free)
                 {
                     Zeichnen zeichnen = new Zeichnen();
                     zeichnen.MainWindow = this;

@@ -274,7 +274,7 @@ namespace IsoDesign
 
                 MainReport rep = new MainReport();
 
-                rep.FillData(project, Language.NotSet);
+                rep.FillData(project, Data.Language.NotSet);
                 // Subreports are sized to the page width minus the configured left and right
                 // margins.
                 float contentWidth = rep.PageWidth - Global.options.MarginLeft - Global.options.MarginRight;
@@ -282,7 +282,7 @@ namespace IsoDesign
 
                 // Position reports
                 PositionReport position = new PositionReport(contentWidth);
-                position.FillData(pos, Language.NotSet);
+                position.FillData(pos, Data.Language.NotSet);
                 
                 DevExpress.XtraReports.UI.XRSubreport subreport = new DevExpress.XtraReports.UI.XRSubreport();
                 subreport.ReportSource = position;
@@ -343,7 +343,7 @@ namespace IsoDesign
                         if (pos.ReportSelected & pos.BemessungOK)
                         {
                             PositionReport position = new PositionReport(contentWidth);
-                            position.FillData(pos, Language.NotSet);
+                            position.FillData(pos, Data.Language.NotSet);
 
                             DevExpress.XtraReports.UI.XRSubreport subreport = new DevExpress.XtraReports.UI.XRSubreport();
                             subreport.ReportSource = position;
@@ -533,7 +533,7 @@ namespace IsoDesign
                 
                 // A single order subreport is always appended, even when both lists are empty.
                 OrderReport order = new OrderReport(contentWidth);
-                order.FillData(project, pl, posWise, wi, sumUp, Language.NotSet);
+                order.FillData(project, pl, posWise, wi, sumUp, Data.Language.NotSet);
 
                 DevExpress.XtraReports.UI.XRSubreport subreport = new DevExpress.XtraReports.UI.XRSubreport();
                 subreport.ReportSource = order;
@@ -598,7 +598,7 @@ namespace IsoDesign
                 // set, only the main report page is previewed.
                 printSelection.ShowDialog();
                 MainReport rep = new MainReport();
-                rep.FillData(project, Language.NotSet);
+                rep.FillData(project, Data.Language.NotSet);
                 float contentWidth = rep.PageWidth - Global.options.MarginLeft - Global.options.MarginRight;
 
                 if (printSelection.PrintReport)
@@ -708,7 +708,7 @@ namespace IsoDesign
                 // With a standard connection the thinner of balcony slab and floor slab governs
                 // the element height; for other connection types the balcony height alone is used.
                 double h = pos.hBalkon;
-                if (pos.AnschlussTyp == ConnectionType.Standard)
+                if (pos.AnschlussTyp == MemberType.BalkonPlatte)
                     h = Math.Min(h, pos.hDecke);
                 // Target element-height index from the governing height in metres, counted in 1 cm
                 // steps from 0.16 m and clamped to 0..12. Example: h = 0.22 gives (0.22-0.16)*100

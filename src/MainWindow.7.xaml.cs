@@ -114,7 +114,7 @@ namespace IsoDesign
                 {
                     // An offset edit re-derives the type only for slab connections or an undefined
                     // type; wall connections keep their type whatever the offset.
-                    if (act.AnschlussTyp == MemberType.Undefined || act.AnschlussTyp == MemberType.PlatteOben || act.AnschlussTyp == MemberType.PlatteUnten)
+                    if (act.AnschlussTyp == MemberType.BalkonPlatte || act.AnschlussTyp == MemberType.PlatteOben || act.AnschlussTyp == MemberType.PlatteUnten)
                     {
                         if (act.versatz > 0)
                         {
@@ -141,7 +141,7 @@ namespace IsoDesign
                     // Null sender: the checkbox state is set from the model, not the other way
                     // round. PlatteOben and PlatteUnten both check the basic slab box, since the
                     // offset tells them apart.
-                    if (act.AnschlussTyp == MemberType.Undefined)
+                    if (act.AnschlussTyp == MemberType.BalkonPlatte)
                     {
                         sbConnection.LargeGlyph = ckBasic.Glyph;
                         sbConnection.ToolTip = Sprachliste[29];

@@ -261,11 +261,11 @@ namespace IsoDesign
             BindingOperations.SetBinding(gammaDgEdit, TextEdit.TextProperty, b);
             switch (isoProj.Code)
             {
-                case Code.Frankreich:
-                case Code.Finnland:
-                case Code.Deutschland:
-                case Code.GreatBritain:
-                case Code.PolandNationalAnnex:
+                case Code.France:
+                case Code.Finland:
+                case Code.German:
+                case Code.UK:
+                case Code.Poland:
                 case Code.Estonia:
                     b = new Binding();
                     b.Source = isoPosition;
@@ -659,11 +659,11 @@ namespace IsoDesign
                 ckInnerCorner.IsChecked = false;
                 ckFreeInput.IsChecked = false;
 
-                if (isoPos.BalkonTyp == BalconyType.Cantilever) ckLever.IsChecked = true;
-                if (isoPos.BalkonTyp == BalconyType.Loggia) ckLoggia.IsChecked = true;
-                if (isoPos.BalkonTyp == BalconyType.InsideCorner) ckInnerCorner.IsChecked = true;
-                if (isoPos.BalkonTyp == BalconyType.OutsideCorner) ckOuterCorner.IsChecked = true;
-                if (isoPos.BalkonTyp == BalconyType.Free) ckFreeInput.IsChecked = true;
+                if (isoPos.BalkonTyp == IsoDesign.BalconyType.Basic) ckLever.IsChecked = true;
+                if (isoPos.BalkonTyp == IsoDesign.BalconyType.Loggia) ckLoggia.IsChecked = true;
+                if (isoPos.BalkonTyp == IsoDesign.BalconyType.InsideCorner) ckInnerCorner.IsChecked = true;
+                if (isoPos.BalkonTyp == IsoDesign.BalconyType.OutsideCorner) ckOuterCorner.IsChecked = true;
+                if (isoPos.BalkonTyp == IsoDesign.BalconyType.Free) ckFreeInput.IsChecked = true;
 
                 ckBalconyType_ItemClick(null, null);
                 gAreaCombo_SelectedIndexChanged(null, null);
@@ -693,7 +693,7 @@ namespace IsoDesign
 
                 // The split button's glyph and tooltip are copied from the checked connection
                 // item, so the button shows the stored connection type.
-                if (isoPos.AnschlussTyp == MemberType.Basic)
+                if (isoPos.AnschlussTyp == MemberType.BalkonPlatte)
                 {
                     sbConnection.LargeGlyph = ckBasic.Glyph;
                     sbConnection.ToolTip = ckBasic.Content;
@@ -881,7 +881,7 @@ namespace IsoDesign
                     DXTabControlInput.HideTabItem(tabBemessung, true);
                     DXTabControl1.HideTabItem(tabPrint, true);
                     DXTabControl1.HideTabItem(tabResult, true);
-                    if (isoPos.BalkonTyp == BalconyType.Free)
+                    if (isoPos.BalkonTyp == IsoDesign.BalconyType.Free)
                         DXTabControl1.ShowTabItem(tabFreeInput, true);
                     else
                         DXTabControl1.ShowTabItem(tabPosStandard, true);

@@ -405,7 +405,7 @@ namespace IsoDesign
 
                 // Only the free balcony type is redrawn here, and only for a real UI event. Calls
                 // with a null sender skip the redraw.
-                if (sender != null && help.BalkonTyp == BalconyType.Free)
+                if (sender != null && help.BalkonTyp == IsoDesign.BalconyType.Free)
                     neuZeichnen();
             }
             catch (Exception error)

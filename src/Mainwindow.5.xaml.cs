@@ -129,7 +129,7 @@ namespace IsoDesign
                 MainReport report = new MainReport();
                 // Report is filled but not used further here. The request is built from the part
                 // list only.
-                report.FillData(project, Language.NotSet);
+                report.FillData(project, Data.Language.NotSet);
                 // Only positions marked OrderSelected and with a successful design (BemessungOK)
                 // contribute parts.
                 CreateOrderPartList(partList, posWise);
@@ -185,7 +185,7 @@ namespace IsoDesign
                                 Calc.FillAllEleList(allElementList, pos);
                                 foreach (IsoElementInfo isoEleInfo in allElementList)
                                 {
-                                    if (isoEleInfo.randTyp == EdgeType.eingespannt || isoEleInfo.randTyp == EdgeType.freieKante || isoEleInfo.randTyp == EdgeType.filler)
+                                    if (isoEleInfo.randTyp == EdgeType.eingespannt || isoEleInfo.randTyp == EdgeType.gelenkig || isoEleInfo.randTyp == EdgeType.filler)
                                     {
                                         bool partFound = false;
 
@@ -214,7 +214,7 @@ namespace IsoDesign
                                         // per position instance, instead of by length. Merging can
                                         // add it to an entry with the same designation that is
                                         // counted by length.
-                                        if (isoEleInfo.isKurzEle && isoEleInfo.randTyp == EdgeType.freieKante)
+                                        if (isoEleInfo.isKurzEle && isoEleInfo.randTyp == EdgeType.gelenkig)
                                         {
                                             part.anzahl = pos.AnzPos * bauteil.AnzBauteil;
                                             part.kurzElement = true;
@@ -273,7 +273,7 @@ namespace IsoDesign
                                 Calc.FillAllEleList(allElementList, pos);
                                 foreach (IsoElementInfo isoEleInfo in allElementList)
                                 {
-                                    if (isoEleInfo.randTyp == EdgeType.eingespannt || isoEleInfo.randTyp == EdgeType.freieKante || isoEleInfo.randTyp == EdgeType.filler)
+                                    if (isoEleInfo.randTyp == EdgeType.eingespannt || isoEleInfo.randTyp == EdgeType.gelenkig || isoEleInfo.randTyp == EdgeType.filler)
                                     {
                                         bool partFound = false;
 
@@ -292,7 +292,7 @@ namespace IsoDesign
                                             part.addWforVar = " WD" + Math.Round(pos.hWand * 1000, 0).ToString();
                                         }
 
-                                        if (isoEleInfo.isKurzEle && isoEleInfo.randTyp == EdgeType.freieKante)
+                                        if (isoEleInfo.isKurzEle && isoEleInfo.randTyp == EdgeType.gelenkig)
                                         {
                                             part.anzahl = pos.AnzPos * bauteil.AnzBauteil;
                                             part.kurzElement = true;

@@ -1,6 +1,7 @@
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using IsoDesign.Properties;
+using IsoDesign.Data;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

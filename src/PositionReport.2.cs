@@ -134,7 +134,7 @@ namespace IsoDesign
                                 // The suffix for parts is only added to precast positions with no
                                 // insulation or with ISOMAXX insulation.
                                 if (eleInfo.isoTyp.isInParts())
-                                    if (position.DaemmungTyp == DampingType.NoDamping ||
+                                    if (position.DaemmungTyp == DampingType.ISOPRO ||
                                         position.DaemmungTyp == DampingType.ISOMAXX)
                                     {
                                         tableRowEle.Cells[1].Text += " " + Sprachliste[344];
@@ -152,7 +152,7 @@ namespace IsoDesign
 
                             double faktorEd = 1;
                             double faktorL = 1;
-                            if (eleInfo.isKurzEle && eleInfo.randTyp == EdgeType.frei)
+                            if (eleInfo.isKurzEle && eleInfo.randTyp == EdgeType.gelenkig)
                             {
                                 // Get_lengthKurzEle returns millimetres. Dividing by 1000 gives
                                 // the metres shown in the L column, which replaces drawLength for
@@ -195,7 +195,7 @@ namespace IsoDesign
                                 // resistance together with the element length. The design load is
                                 // scaled by faktorEd and faktorL. The utilisation is then
                                 // multiplied by the length in metres.
-                                if (eleInfo.isKurzEle && eleInfo.randTyp == EdgeType.frei)
+                                if (eleInfo.isKurzEle && eleInfo.randTyp == EdgeType.gelenkig)
                                 {
                                     double tlength = eleInfo.isoTyp.Get_lengthKurzEle(eleInfo.querkraftTragstufe) / 1000;
                                     tableRowEle.Cells[6].Text = Math.Round(eleInfo.vRd_GZT_max, 1) + "/" + Math.Round(tlength, 1).ToString("0.0"); 

@@ -95,7 +95,7 @@ namespace IsoDesign
                 // By default only the insulation type is shown. The thickness is appended only for
                 // ISOMAXX and None.
                 ValDaemmstaerke.Text = String.Format("{0}", position.DaemmungTyp);
-                if (position.DaemmungTyp == DampingType.ISOMAXX || position.DaemmungTyp == DampingType.None)
+                if (position.DaemmungTyp == DampingType.ISOMAXX || position.DaemmungTyp == DampingType.ISOPRO)
                 {
                     ValDaemmstaerke.Text = String.Format("{0} {1} mm", position.DaemmungTyp, position.dIso * 1000);
                 }
@@ -223,7 +223,7 @@ namespace IsoDesign
                         {
                             lengthAnbindung += ele.isoTyp.Get_lengthKurzEle(ele.querkraftTragstufe) / 1000; // mm -> m
                         }
-                        else if (ele.randTyp == EdgeType.frei || ele.randTyp == EdgeType.eingespannt)
+                        else if (ele.randTyp == EdgeType.gelenkig || ele.randTyp == EdgeType.eingespannt)
                         {
                             lengthAnbindung += ele.length;
                         }

@@ -224,7 +224,7 @@ namespace IsoDesign
                             fe.massEditsList = new List<MassBoxEleList>();
                             foreach (IsoElementInfo ie in ieList)
                             {
-                                if (ie.randTyp == EdgeType.eingespannt || ie.randTyp == EdgeType.none || ie.randTyp == EdgeType.filler)
+                                if (ie.randTyp == EdgeType.eingespannt || ie.randTyp == EdgeType.gelenkig || ie.randTyp == EdgeType.filler)
                                 {
                                     bool leftCorner = true;
                                     // Indexes ieList[0], so an empty element list throws here; a
@@ -385,7 +385,7 @@ namespace IsoDesign
                         // supported or filler type; line 342 shows it again for any edge already
                         // split into more than one list.
                         if (fe.eleLists[0][0].randTyp == EdgeType.eingespannt ||
-                            fe.eleLists[0][0].randTyp == EdgeType.none ||
+                            fe.eleLists[0][0].randTyp == EdgeType.gelenkig ||
                             fe.eleLists[0][0].randTyp == EdgeType.filler)
                         {
                             fe.edgeProp.panelBereiche.Visibility = Visibility.Visible;

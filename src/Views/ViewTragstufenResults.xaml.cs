@@ -98,7 +98,7 @@ namespace IsoDesign.Views
                         // For a short element on a free edge, the displayed shear is scaled using
                         // the width and half the element length. For example, width 1.0 and length
                         // 0.4 give (0.8 / 0.8) * 0.4 = 0.4.
-                        if(_ele.isKurzEle && _ele.randTyp == EdgeType.frei)
+                        if(_ele.isKurzEle && _ele.randTyp == EdgeType.gelenkig)
                         {
                             
                             
