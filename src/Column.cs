@@ -5,7 +5,8 @@ namespace IsoDesign
 {
     /// <summary>
     /// Column under the balcony at (X, Y) in m; index is its place in the position's column list,
-    /// columnGrabber the handle that drags it on the drawing.
+    /// columnGrabber the handle that drags it on the drawing. The handle takes the position that is
+    /// current when it is made, so it is made on first use, not when a project file is read.
     /// </summary>
     public class Column
     {
@@ -13,8 +14,10 @@ namespace IsoDesign
         public double Y { get; set; }
         public int index { get; set; }
 
+        private ViewColumnGrabber grabber;
+
         [JsonIgnore]
-        public ViewColumnGrabber columnGrabber = new ViewColumnGrabber();
+        public ViewColumnGrabber columnGrabber { get { return grabber ?? (grabber = new ViewColumnGrabber() { ID = index }); } }
 
         public Column() { }
 
@@ -23,7 +26,6 @@ namespace IsoDesign
             X = orig.X;
             Y = orig.Y;
             index = orig.index;
-            columnGrabber.ID = orig.columnGrabber.ID;
         }
     }
 }
