@@ -21,6 +21,7 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Windows.Threading;
 using Timer = System.Windows.Forms.Timer;
+using VelleTo;
 
 namespace IsoDesign
 {

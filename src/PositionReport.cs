@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Text;
 using IsoDesign.Data;
-using ImageFiles = IsoDesign.Images.ImageFiles;
 
 namespace IsoDesign
 {

@@ -1,0 +1,26 @@
+using System.Windows;
+
+namespace IsoDesign
+{
+    /// <summary>
+    /// Selection window for the request and the parts export: the batch window with only its part
+    /// list, hidden instead of closed like it.
+    /// </summary>
+    public class BatchRequestWindow : BatchReportWindow
+    {
+        /// <summary>
+        /// True only after OK since the last activation.
+        /// </summary>
+        public bool PrintRequest
+        {
+            get { return Print; }
+        }
+
+        public BatchRequestWindow()
+        {
+            rbStatik.Visibility = Visibility.Collapsed;
+            listPrintResults.Visibility = Visibility.Collapsed;
+            rbOrder.Visibility = Visibility.Collapsed;
+        }
+    }
+}
