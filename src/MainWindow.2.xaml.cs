@@ -2,7 +2,6 @@ using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
-using DevExpress.XtraReports.Parameters;
 using IsoDesign.Data;
 using IsoDesign.Dialogs;
 using IsoDesign.Views;

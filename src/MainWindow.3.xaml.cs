@@ -15,7 +15,6 @@ using System.Windows.Media.Effects;
 using System.Windows.Controls;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Editors;
-using DevExpress.Xpf.Editors.Settings;
 using DevExpress.Xpf.Printing;
 using DevExpress.Xpf.Docking;
 using DevExpress.Xpf.DocumentViewer;

@@ -10,7 +10,6 @@ using Microsoft.Win32;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Docking;
 using DevExpress.Xpf.Editors;
-using DevExpress.Xpf.Editors.Helpers;
 using DevExpress.Xpf.LayoutControl;
 using DevExpress.Xpf.Ribbon;
 using DevExpress.Xpf.Core;
@@ -25,7 +24,6 @@ using Newtonsoft.Json.Linq;
 using DevExpress.Utils;
 using DevExpress.XtraReports;
 
-using DevExpress.Printing;
 using IsoDesign.Data;
 using System.Windows.Forms;
 

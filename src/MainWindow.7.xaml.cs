@@ -1,12 +1,8 @@
-using DevExpress.Printing;
 using DevExpress.Xpf.Bars;
-using DevExpress.Xpf.Controls;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Docking;
 using DevExpress.Xpf.DocumentViewer;
 using DevExpress.Xpf.Editors;
-using DevExpress.Xpf.Editors.DateNavigator;
-using DevExpress.Xpf.Editors.Helpers;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Layout.Core;
 using DevExpress.Xpf.Ribbon;

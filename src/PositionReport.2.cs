@@ -14,7 +14,6 @@ using DevExpress.XtraPrinting;
 using Line = System.Windows.Shapes.Line;
 using MathNet.Numerics.Integration;
 using Common;
-using AnnotationType = DevExpress.XtraReports.UI.AnnotationType;
 using Font = System.Drawing.Font;
 using Image = System.Drawing.Image;
 using Color = System.Drawing.Color;

@@ -6,7 +6,6 @@ namespace IsoDesign
     using System.Collections.Generic;
     using DevExpress.XtraPrinting;
     using DevExpress.XtraReports.UI;
-    using DevExpress.XtraPrinting.BarCode;
 
     public partial class PositionReport : DevExpress.XtraReports.UI.XtraReport
     {

@@ -6,7 +6,6 @@ using IsoDesign.Properties;
 using DevExpress.Xpf.Editors;
 using System.IO;
 using System.IO.Compression;
-using DevExpress.Xpo;
 using DevExpress.XtraReports.UI;
 using Newtonsoft.Json;
 

@@ -1,5 +1,4 @@
 using DevExpress.Data.Filtering.Helpers;
-using DevExpress.Xpf.Core.ConditionalFormatting;
 using DevExpress.Xpf.Grid;
 using IsoDesign.Data;
 using System;

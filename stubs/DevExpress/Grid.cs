@@ -1,0 +1,339 @@
+// Stand-in for the DevExpress grid and tree list (outside code that can't be had): they keep ItemsSource, the
+// selected row, columns and filter values and raise their events, but draw no rows (plain controls without a template).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Markup;
+using System.Windows.Media;
+using DevExpress.Data.Filtering.Helpers;
+
+[assembly: XmlnsDefinition("http://schemas.devexpress.com/winfx/2008/xaml/grid", "DevExpress.Xpf.Grid")]
+
+namespace DevExpress.Data.Filtering.Helpers
+{
+    public enum ClauseType { Equals, DoesNotEqual, Greater, GreaterOrEqual, Less, LessOrEqual, Contains, BeginsWith }
+}
+
+namespace DevExpress.Xpf.Grid
+{
+    public enum AutoGenerateColumnsMode { None, AddNew, KeepOld, RemoveOld }
+
+    public enum SelectionState { None, Selected, Focused, FocusedAndSelected, Highlighted }
+
+    public enum GridViewNavigationStyle { Row, Cell, None }
+
+    public class SelectedItemChangedEventArgs : RoutedEventArgs
+    {
+        public SelectedItemChangedEventArgs(RoutedEvent e, object oldItem, object newItem) : base(e) { OldItem = oldItem; NewItem = newItem; }
+        public object OldItem { get; }
+        public object NewItem { get; }
+    }
+
+    public class ItemsSourceChangedEventArgs : RoutedEventArgs
+    {
+        public ItemsSourceChangedEventArgs(RoutedEvent e, object oldSource, object newSource) : base(e) { OldItemsSource = oldSource; NewItemsSource = newSource; }
+        public object OldItemsSource { get; }
+        public object NewItemsSource { get; }
+    }
+
+    public class CustomColumnDisplayTextEventArgs : RoutedEventArgs
+    {
+        public CustomColumnDisplayTextEventArgs(RoutedEvent e, ColumnBase column, object value, string text) : base(e) { Column = column; Value = value; DisplayText = text; }
+        public ColumnBase Column { get; }
+        public object Value { get; }
+        public string DisplayText { get; set; }
+    }
+
+    public class CellValueChangedEventArgs : RoutedEventArgs
+    {
+        public CellValueChangedEventArgs(RoutedEvent e, object row, ColumnBase column, object value, object oldValue) : base(e)
+        {
+            Row = row; Column = column; Value = value; OldValue = oldValue;
+        }
+        public object Row { get; }
+        public ColumnBase Column { get; }
+        public object Value { get; }
+        public object OldValue { get; }
+    }
+
+    public class ShowingEditorEventArgs : RoutedEventArgs
+    {
+        public ShowingEditorEventArgs(RoutedEvent e, object row, ColumnBase column) : base(e) { Row = row; Column = column; }
+        public object Row { get; }
+        public ColumnBase Column { get; }
+        public bool Cancel { get; set; }
+    }
+
+    public class CustomRowAppearanceEventArgs : RoutedEventArgs
+    {
+        public CustomRowAppearanceEventArgs(RoutedEvent e, DependencyProperty property, SelectionState state, object originalValue, object conditionalValue) : base(e)
+        {
+            Property = property; RowSelectionState = state; OriginalValue = originalValue; ConditionalValue = conditionalValue; Result = conditionalValue;
+        }
+        public DependencyProperty Property { get; }
+        public SelectionState RowSelectionState { get; }
+        public object OriginalValue { get; }
+        public object ConditionalValue { get; }
+        public object Result { get; set; }
+    }
+
+    public class FocusedRowChangedEventArgs : RoutedEventArgs
+    {
+        public FocusedRowChangedEventArgs(RoutedEvent e, object oldRow, object newRow) : base(e) { OldRow = oldRow; NewRow = newRow; }
+        public object OldRow { get; }
+        public object NewRow { get; }
+    }
+
+    public class DropRecordEventArgs : RoutedEventArgs
+    {
+        public DropRecordEventArgs(RoutedEvent e, object targetRecord, DragDropEffects effects) : base(e) { TargetRecord = targetRecord; Effects = effects; }
+        public object TargetRecord { get; }
+        public DragDropEffects Effects { get; set; }
+    }
+
+    public delegate void SelectedItemChangedEventHandler(object sender, SelectedItemChangedEventArgs e);
+    public delegate void ItemsSourceChangedEventHandler(object sender, ItemsSourceChangedEventArgs e);
+    public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+    public delegate void ShowingEditorEventHandler(object sender, ShowingEditorEventArgs e);
+    public delegate void CustomRowAppearanceEventHandler(object sender, CustomRowAppearanceEventArgs e);
+    public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+    public delegate void DropRecordEventHandler(object sender, DropRecordEventArgs e);
+
+    static class GridEvents
+    {
+        internal static RoutedEvent Register<T>(string name, Type owner) => EventManager.RegisterRoutedEvent(name, RoutingStrategy.Direct, typeof(T), owner);
+    }
+
+    public class ColumnBase : FrameworkContentElement
+    {
+        public string FieldName { get; set; }
+        public object Header { get; set; }
+        public int VisibleIndex { get; set; } = -1;
+        public bool Visible { get; set; } = true;
+        public bool AllowEditing { get; set; } = true;
+        public object AutoFilterValue { get; set; }
+        public ClauseType AutoFilterCriteria { get; set; }
+    }
+
+    public class GridColumn : ColumnBase
+    {
+    }
+
+    public class TreeListColumn : ColumnBase
+    {
+    }
+
+    /// <summary>Columns in order; a column added without a VisibleIndex gets its position.</summary>
+    public class ColumnCollection<T> : ObservableCollection<T> where T : ColumnBase
+    {
+        protected override void InsertItem(int index, T item)
+        {
+            if (item.VisibleIndex < 0) item.VisibleIndex = index;
+            base.InsertItem(index, item);
+        }
+    }
+
+    /// <summary>Rows are the items of ItemsSource; a row handle is an item's index.</summary>
+    public abstract class DataControlBase : Control
+    {
+        public static readonly RoutedEvent SelectedItemChangedEvent = GridEvents.Register<SelectedItemChangedEventHandler>("SelectedItemChanged", typeof(DataControlBase));
+        public static readonly RoutedEvent ItemsSourceChangedEvent = GridEvents.Register<ItemsSourceChangedEventHandler>("ItemsSourceChanged", typeof(DataControlBase));
+
+        public static readonly DependencyProperty ItemsSourceProperty = DependencyProperty.Register(nameof(ItemsSource), typeof(object), typeof(DataControlBase),
+            new PropertyMetadata((d, e) => ((DataControlBase)d).OnItemsSourceChanged(e)));
+        public static readonly DependencyProperty SelectedItemProperty = DependencyProperty.Register(nameof(SelectedItem), typeof(object), typeof(DataControlBase),
+            new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, (d, e) => ((DataControlBase)d).OnSelectedItemChanged(e)));
+
+        int updates;
+
+        public object ItemsSource { get => GetValue(ItemsSourceProperty); set => SetValue(ItemsSourceProperty, value); }
+
+        public object SelectedItem { get => GetValue(SelectedItemProperty); set => SetValue(SelectedItemProperty, value); }
+
+        public object CurrentItem { get => SelectedItem; set => SelectedItem = value; }
+
+        public AutoGenerateColumnsMode AutoGenerateColumns { get; set; }
+
+        public int VisibleRowCount => Rows.Count;
+
+        internal List<object> Rows => (ItemsSource as IEnumerable)?.Cast<object>().ToList() ?? new List<object>();
+
+        internal abstract DataViewBase DataView { get; }
+
+        public event SelectedItemChangedEventHandler SelectedItemChanged
+        {
+            add => AddHandler(SelectedItemChangedEvent, value);
+            remove => RemoveHandler(SelectedItemChangedEvent, value);
+        }
+
+        public event ItemsSourceChangedEventHandler ItemsSourceChanged
+        {
+            add => AddHandler(ItemsSourceChangedEvent, value);
+            remove => RemoveHandler(ItemsSourceChangedEvent, value);
+        }
+
+        public int[] GetSelectedRowHandles()
+        {
+            int index = Rows.IndexOf(SelectedItem);
+            return SelectedItem == null || index < 0 ? new int[0] : new[] { index };
+        }
+
+        public void SelectItem(int rowHandle) => SelectedItem = Rows[rowHandle];
+
+        public void BeginDataUpdate() => updates++;
+
+        public void EndDataUpdate()
+        {
+            if (updates > 0 && --updates == 0) DataView?.Refresh();
+        }
+
+        void OnItemsSourceChanged(DependencyPropertyChangedEventArgs e)
+        {
+            DataView?.Refresh();
+            RaiseEvent(new ItemsSourceChangedEventArgs(ItemsSourceChangedEvent, e.OldValue, e.NewValue));
+        }
+
+        void OnSelectedItemChanged(DependencyPropertyChangedEventArgs e)
+        {
+            RaiseEvent(new SelectedItemChangedEventArgs(SelectedItemChangedEvent, e.OldValue, e.NewValue));
+            DataView?.RaiseEvent(new FocusedRowChangedEventArgs(DataViewBase.FocusedRowChangedEvent, e.OldValue, e.NewValue));
+        }
+    }
+
+    [ContentProperty("Columns")]
+    public class GridControl : DataControlBase
+    {
+        public static readonly RoutedEvent CustomColumnDisplayTextEvent = GridEvents.Register<CustomColumnDisplayTextEventHandler>("CustomColumnDisplayText", typeof(GridControl));
+
+        TableView view;
+
+        public ColumnCollection<GridColumn> Columns { get; } = new ColumnCollection<GridColumn>();
+
+        public TableView View
+        {
+            get => view;
+            set { view = value; if (value != null) value.DataControl = this; }
+        }
+
+        internal override DataViewBase DataView => view;
+
+        public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText
+        {
+            add => AddHandler(CustomColumnDisplayTextEvent, value);
+            remove => RemoveHandler(CustomColumnDisplayTextEvent, value);
+        }
+    }
+
+    [ContentProperty("Columns")]
+    public class TreeListControl : DataControlBase
+    {
+        TreeListView view;
+
+        public ColumnCollection<TreeListColumn> Columns { get; } = new ColumnCollection<TreeListColumn>();
+
+        public TreeListView View
+        {
+            get => view;
+            set { view = value; if (value != null) value.DataControl = this; }
+        }
+
+        internal override DataViewBase DataView => view;
+    }
+
+    public class DataViewBase : FrameworkContentElement
+    {
+        public static readonly RoutedEvent FocusedRowChangedEvent = GridEvents.Register<FocusedRowChangedEventHandler>("FocusedRowChanged", typeof(DataViewBase));
+        public static readonly RoutedEvent CellValueChangedEvent = GridEvents.Register<CellValueChangedEventHandler>("CellValueChanged", typeof(DataViewBase));
+        public static readonly RoutedEvent ShowingEditorEvent = GridEvents.Register<ShowingEditorEventHandler>("ShowingEditor", typeof(DataViewBase));
+        public static readonly RoutedEvent CustomRowAppearanceEvent = GridEvents.Register<CustomRowAppearanceEventHandler>("CustomRowAppearance", typeof(DataViewBase));
+        public static readonly RoutedEvent DropRecordEvent = GridEvents.Register<DropRecordEventHandler>("DropRecord", typeof(DataViewBase));
+
+        public DataControlBase DataControl { get; internal set; }
+
+        public bool AllowEditing { get; set; } = true;
+        public bool AutoWidth { get; set; }
+        public bool ShowGroupPanel { get; set; } = true;
+        public bool AllowDragDrop { get; set; }
+        public GridViewNavigationStyle NavigationStyle { get; set; }
+
+        /// <summary>Selects the last row.</summary>
+        public void MoveLastRow()
+        {
+            var rows = DataControl.Rows;
+            if (rows.Count > 0) DataControl.SelectedItem = rows[rows.Count - 1];
+        }
+
+        internal virtual void Refresh() { }
+
+        public event FocusedRowChangedEventHandler FocusedRowChanged { add => AddHandler(FocusedRowChangedEvent, value); remove => RemoveHandler(FocusedRowChangedEvent, value); }
+        public event CellValueChangedEventHandler CellValueChanged { add => AddHandler(CellValueChangedEvent, value); remove => RemoveHandler(CellValueChangedEvent, value); }
+        public event ShowingEditorEventHandler ShowingEditor { add => AddHandler(ShowingEditorEvent, value); remove => RemoveHandler(ShowingEditorEvent, value); }
+        public event CustomRowAppearanceEventHandler CustomRowAppearance { add => AddHandler(CustomRowAppearanceEvent, value); remove => RemoveHandler(CustomRowAppearanceEvent, value); }
+        public event DropRecordEventHandler DropRecord { add => AddHandler(DropRecordEvent, value); remove => RemoveHandler(DropRecordEvent, value); }
+    }
+
+    public class TableView : DataViewBase
+    {
+    }
+
+    public interface IChildNodesSelector
+    {
+        IEnumerable SelectChildren(object item);
+    }
+
+    /// <summary>Nodes are built from the rows; a node's children come from ChildNodesSelector, else from the property
+    /// named by ChildNodesPath (an item without it has none).</summary>
+    public class TreeListView : DataViewBase
+    {
+        List<TreeListNode> nodes;
+
+        public string ChildNodesPath { get; set; }
+
+        public IChildNodesSelector ChildNodesSelector { get; set; }
+
+        public List<TreeListNode> Nodes => nodes ?? (nodes = Build(DataControl?.Rows ?? new List<object>()));
+
+        public void ExpandAllNodes() => Expand(Nodes);
+
+        internal override void Refresh() => nodes = null;
+
+        List<TreeListNode> Build(IEnumerable items)
+        {
+            var list = new List<TreeListNode>();
+            foreach (var item in items)
+            {
+                var children = ChildNodesSelector?.SelectChildren(item)
+                    ?? (ChildNodesPath == null ? null : item?.GetType().GetProperty(ChildNodesPath)?.GetValue(item) as IEnumerable);
+                list.Add(new TreeListNode(item, Build(children ?? new object[0])));
+            }
+            return list;
+        }
+
+        static void Expand(List<TreeListNode> list)
+        {
+            foreach (var node in list)
+            {
+                node.IsExpanded = true;
+                Expand(node.Nodes);
+            }
+        }
+    }
+
+    public class TreeListNode
+    {
+        public TreeListNode(object content, List<TreeListNode> nodes) { Content = content; Nodes = nodes; }
+
+        public object Content { get; }
+
+        public List<TreeListNode> Nodes { get; }
+
+        public ImageSource Image { get; set; }
+
+        public bool IsExpanded { get; set; }
+    }
+}
