@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using IsoDesign.Common.Ext;
 using SharpFELib;
+using VelleTo;
 using FileMode = System.IO.FileMode;
 using System.Windows;
 using MessageBox = System.Windows.MessageBox;

@@ -13,7 +13,6 @@ using System.Windows;
 using DevExpress.XtraPrinting;
 using Line = System.Windows.Shapes.Line;
 using MathNet.Numerics.Integration;
-using Common;
 using Font = System.Drawing.Font;
 using Image = System.Drawing.Image;
 using Color = System.Drawing.Color;
