@@ -560,7 +560,7 @@ namespace IsoDesign
                     tragstufe4.Bezeichnung = tragstufe4.Bezeichnung + " " + isoTyp.Get_BezZusatz(ele.memberType);
                 }
                 SetForeignE(position, ip_ts[me, i]);
-                ip_ts[me, i].isVZE = ele.isoTyp.isVZE(me - ma, i, hIndex);
+                ip_ts[me, i].isVZE = isoTyp.isVZE(me - ma, i - va, hIndex);
                 ip_ts[me, i].Tragstufe_M = me;
                 ip_ts[me, i].Tragstufe_V = i;
                 switch (betonKlasse)
@@ -615,7 +615,7 @@ namespace IsoDesign
                 double mindesthoehe = isoTyp.Get_Mindesthoehe(i - va, cv, me);
                 double maxhoehe = isoTyp.Get_Maxhoehe(i - va, me);
                 // Classes outside the height range or invalid for this type are not listed at all.
-                if (mindesthoehe <= IsoTyp.Elementhoehe[hIndex] && maxhoehe >= IsoTyp.Elementhoehe[hIndex] && ele.isoTyp.qtIsValid(i - va, me))
+                if (mindesthoehe <= IsoTyp.Elementhoehe[hIndex] && maxhoehe >= IsoTyp.Elementhoehe[hIndex] && isoTyp.qtIsValid(i - va, me))
                 {
                     if (ip_ts[me, i].eta_M <= position.Eta_m && ip_ts[me, i].eta_Vplus <= position.Eta_v && ip_ts[me, i].eta_Vminus <= position.Eta_v)
                     {
@@ -625,7 +625,7 @@ namespace IsoDesign
                         // height.
                         if ((position.GetParent().GetParent().Code != Code.Poland || position.AnschlussTyp == 0 || isoTyp.Get_vRd_minus(betonKlasse, me, i - va) == 0.0)
                             && (position.BalkonTyp != BalconyType.Free || !ele.isKurzEle || ele.randTyp != EdgeType.gelenkig || Math.Round(ele.length, 5) == isoTyp.Get_lengthKurzEle(i - va) / 1000.0)
-                            && (!(ele.isoTyp is IP120_Var) || position.hWand >= ele.isoTyp.Get_MinhWand(me)))
+                            && (!(isoTyp is IP120_Var) || position.hWand >= isoTyp.Get_MinhWand(me)))
                         {
                             ip_ts[me, i].valid = true;
                             // Always true here because valid was just set.
@@ -645,7 +645,7 @@ namespace IsoDesign
                                 ele.valid = true;
                                 gewaehlt = true;
                             }
-                            if (position.VZE && !gew_VZE && ele.isoTyp.isVZE(me, i, hIndex))
+                            if (position.VZE && !gew_VZE && isoTyp.isVZE(me - ma, i - va, hIndex))
                             {
                                 ele.bezeichnung = ip_ts[me, i].Bezeichnung;
                                 ele.selected = ele.tragstufenList.Count;
