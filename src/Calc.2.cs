@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using VelleTo;
 
 namespace IsoDesign
 {
@@ -202,10 +203,8 @@ namespace IsoDesign
                             polygon.Add(new Point(meshSideBorder - dIsoOffset, ly3 + dy3));
                         }
                         polygon.Add(new Point(meshSideBorder - dIsoOffset, ly3));
-                        // This closing point lies at meshTopBorder and not at meshTopBorder -
-                        // dIsoOffset like the first point. With a non-zero dIsoOffset the ring is
-                        // therefore not closed onto its start point.
-                        polygon.Add(new Point(meshSideBorder - dIsoOffset, meshTopBorder));
+                        // The closing point repeats the first point.
+                        polygon.Add(new Point(meshSideBorder - dIsoOffset, meshTopBorder - dIsoOffset));
                         foreach (Column col in position1.ColumnListInner)
                         {
                             columnList.Add(new Point(col.X, col.Y));

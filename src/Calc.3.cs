@@ -7,6 +7,7 @@ using SharpFELib;
 using FileMode = System.IO.FileMode;
 using System.Windows;
 using MessageBox = System.Windows.MessageBox;
+using VelleTo;
 
 namespace IsoDesign
 {

@@ -926,16 +926,15 @@ namespace IsoDesign
                 }
             }
             // Corner-only joint: only single elements next to the corner get cv 2. This reads
-            // index 1 and Count - 2, so each list needs at least two elements even though the
-            // checks only test for a non-empty list.
+            // index 1 and Count - 2, so each list needs at least two elements.
             if (cPos.cv50_nurEcke == true)
             {
-                if (cPos.InnerTopEleList.Count() > 0)//waagerechter Rand untere Reihe
+                if (cPos.InnerTopEleList.Count() > 1)//waagerechter Rand untere Reihe
                 {
                     //das 2. Element hinzunehmen
                     cPos.InnerTopEleList[1].cv = 2;
                 }
-                if (cPos.OuterTopEleList.Count() > 0)
+                if (cPos.OuterTopEleList.Count() > 1)
                 {
                     //das vorletzte Element hinzunehmen
                     cPos.OuterTopEleList[cPos.OuterTopEleList.Count - 2].cv = 2;
