@@ -8,6 +8,7 @@ using VelleTo;
 using FileMode = System.IO.FileMode;
 using System.Windows;
 using MessageBox = System.Windows.MessageBox;
+using VelleTo;
 
 namespace IsoDesign
 {
