@@ -157,7 +157,7 @@ namespace IsoDesign
                                 // this row.
                                 double tlength = eleInfo.isoTyp.Get_lengthKurzEle(eleInfo.querkraftTragstufe) / 1000;
                                 tableRowEle.Cells[2].Text = tlength.ToString();
-                                Bemessung.Bemessung calc = new Bemessung.Bemessung();
+                                Bemessung calc = new Bemessung();
                                 // faktorEd and faktorL scale the shear load of a short element
                                 // from the 0.4 reference length to its real length. Their product
                                 // equals GetScaleLoad(...) * 1000 / length, with the length in mm.
@@ -492,6 +492,8 @@ namespace IsoDesign
                             }
 
                         }
+                    }
+                }
 
                         // Fixed column widths that total 1710 units. Column 1 is left-aligned for
                         // text in every row, including the header.
@@ -524,8 +526,6 @@ namespace IsoDesign
 
 
                         SubBandElemente.Controls.Add(lvTable);
-                    }
-                }
             }
             catch (Exception exc)
             {

@@ -38,9 +38,7 @@ namespace IsoDesign
                     massstabHeigth = hoehe / (position.LaengeY1 + 0.01 + 1);
                     break;
                 case BalconyType.Loggia:
-                    // The Loggia width uses LaengeY2, not LaengeX2 as SetHeightForMeshPrint does
-                    // for the same shape, so the two methods can size a Loggia differently.
-                    massstabWidth = breite / (position.LaengeY2 + 0.01 + 1);
+                    massstabWidth = breite / (position.LaengeX2 + 0.01 + 1);
                     massstabHeigth = hoehe / (position.LaengeY2 + position.KragarmY2 + 0.01 + 1);
                     break;
                 case BalconyType.InsideCorner:

@@ -74,6 +74,9 @@ namespace DevExpress.XtraReports.UI
         /// <summary>The control whose Controls hold this one, or null.</summary>
         public XRControl Parent { get; internal set; }
 
+        /// <summary>Drops the font set on this control, as when it was created.</summary>
+        public void ResetFont() => Font = null;
+
         public XRControlCollection Controls => controls ?? (controls = new XRControlCollection(this));
 
         public event PrintEventHandler BeforePrint;
