@@ -81,8 +81,8 @@ namespace IsoDesign {
         }
 
         /// <summary>
-        /// Zeichnet die Verformungen am Plattenrand (ergebnis 0: Durchbiegung uz [mm], 1: Verdrehung um x,
-        /// 2: Verdrehung um y [mrad]) senkrecht zu jedem Randabschnitt, für lastfall 1 (g), 3 (q) oder sonst
+        /// Zeichnet die Verformungen am Plattenrand (ergebnis 0: Durchbiegung uz [mm], 1 und 2: Verdrehungen
+        /// rotX und rotY [mrad]) senkrecht zu jedem Randabschnitt, für lastfall 1 (g), 3 (q) oder sonst
         /// GZG (Maximum, und das Minimum gestrichelt). Der größte Betrag wird auf ergebnisLaenge * |scale| / 1000
         /// gezeichnet und beschriftet; das Vorzeichen von scale wählt die Seite.
         /// </summary>
