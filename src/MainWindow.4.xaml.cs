@@ -1010,7 +1010,7 @@ namespace IsoDesign
                         System.Diagnostics.Process proc = new System.Diagnostics.Process
                         {
                             EnableRaisingEvents = false,
-                            StartInfo = { FileName = saveFileDialog1.FileName }
+                            StartInfo = { FileName = saveFileDialog1.FileName, UseShellExecute = true }
                         };
                         proc.Start();
                     }

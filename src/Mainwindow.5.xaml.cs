@@ -155,8 +155,8 @@ namespace IsoDesign
                 body = body.Replace("\r\n", "%0D%0A");
                 body = body.Replace(" ", "%20");
 
-                System.Diagnostics.Process.Start(string.Format("mailto:{0}?subject={1}&Body={2}",
-                                  vertriebMail, subject, body));
+                System.Diagnostics.Process.Start(new ProcessStartInfo(string.Format("mailto:{0}?subject={1}&Body={2}",
+                                  vertriebMail, subject, body)) { UseShellExecute = true });
             }
             catch (Exception)
             { }
