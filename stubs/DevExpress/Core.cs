@@ -1,15 +1,28 @@
 // Stand-in for DevExpress core controls (outside code that can't be had): tab control, split button, super tips,
-// themed message box. Plain WPF controls underneath; nothing is themed or drawn beyond what WPF draws.
+// themed message box, bool negation converter. Plain WPF controls underneath; nothing is themed or drawn beyond what WPF draws.
 using System.Collections;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
+using System.Windows.Data;
 using System.Windows.Markup;
 using System.Windows.Media;
 
 [assembly: XmlnsDefinition("http://schemas.devexpress.com/winfx/2008/xaml/core", "DevExpress.Xpf.Core")]
+[assembly: XmlnsDefinition("http://schemas.devexpress.com/winfx/2008/xaml/mvvm", "DevExpress.Mvvm.UI")]
+
+namespace DevExpress.Mvvm.UI
+{
+    /// <summary>Negates a bool both ways.</summary>
+    public class BooleanNegationConverter : IValueConverter
+    {
+        public object Convert(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture) => !(value is bool b && b);
+
+        public object ConvertBack(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture) => !(value is bool b && b);
+    }
+}
 
 namespace DevExpress.Xpf.Core
 {
