@@ -619,11 +619,11 @@ namespace IsoDesign
             try {
                 // Starts the installer download and opens the download page. If launching fails,
                 // only the page is opened.
-                Process.Start("http://www.vendor-downloads.example/downloads/ISODESIGN.msi");
-                Process.Start("https://www.vendor-downloads.example/downloads/");
+                Process.Start(new ProcessStartInfo("http://www.vendor-downloads.example/downloads/ISODESIGN.msi") { UseShellExecute = true });
+                Process.Start(new ProcessStartInfo("https://www.vendor-downloads.example/downloads/") { UseShellExecute = true });
             }
             catch {
-                Process.Start("https://www.vendor-downloads.example/downloads/");
+                Process.Start(new ProcessStartInfo("https://www.vendor-downloads.example/downloads/") { UseShellExecute = true });
             }
         }
 

@@ -452,7 +452,7 @@ namespace IsoDesign
                 // Opens the manual with the shell's default handler. If that fails, for example
                 // when no handler or browser is available, a translated message is shown instead
                 // of crashing.
-                System.Diagnostics.Process.Start("https://www.manufacturer.example/downloads/Anleitung_zu_ISODESIGN.pdf");
+                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("https://www.manufacturer.example/downloads/Anleitung_zu_ISODESIGN.pdf") { UseShellExecute = true });
             }
             catch (Exception error)
             {

@@ -442,7 +442,7 @@ namespace IsoDesign
         {
             try
             {
-                System.Diagnostics.Process.Start("https://www.vendor.example/downloads/");
+                System.Diagnostics.Process.Start(new ProcessStartInfo("https://www.vendor.example/downloads/") { UseShellExecute = true });
             }
             catch (Exception)
             { }
@@ -452,7 +452,7 @@ namespace IsoDesign
         {
             try
             {
-                System.Diagnostics.Process.Start("https://www.vendor.example/downloads/");
+                System.Diagnostics.Process.Start(new ProcessStartInfo("https://www.vendor.example/downloads/") { UseShellExecute = true });
             }
             catch (Exception)
             { }
@@ -462,7 +462,7 @@ namespace IsoDesign
         {
             try
             {
-                System.Diagnostics.Process.Start("https://www.vendor.example/downloads/");
+                System.Diagnostics.Process.Start(new ProcessStartInfo("https://www.vendor.example/downloads/") { UseShellExecute = true });
             }
             catch (Exception)
             { }
@@ -472,7 +472,7 @@ namespace IsoDesign
         {
             try
             {
-                System.Diagnostics.Process.Start("https://www.vendor.example/downloads/");
+                System.Diagnostics.Process.Start(new ProcessStartInfo("https://www.vendor.example/downloads/") { UseShellExecute = true });
             }
             catch (Exception)
             { }
@@ -482,7 +482,7 @@ namespace IsoDesign
         {
             try
             {
-                System.Diagnostics.Process.Start("https://www.vendor.example/downloads/");
+                System.Diagnostics.Process.Start(new ProcessStartInfo("https://www.vendor.example/downloads/") { UseShellExecute = true });
             }
             catch (Exception)
             { }
@@ -492,7 +492,7 @@ namespace IsoDesign
         {
             try
             {
-                System.Diagnostics.Process.Start("http://www.ausschreiben.de/katalog/vendor/position/150");
+                System.Diagnostics.Process.Start(new ProcessStartInfo("http://www.ausschreiben.de/katalog/vendor/position/150") { UseShellExecute = true });
             }
             catch (Exception)
             { }
@@ -502,7 +502,7 @@ namespace IsoDesign
         {
             try
             {
-                System.Diagnostics.Process.Start("https://www.heinze.de/produktserie/vendor-waermedaemmung/21550848/");
+                System.Diagnostics.Process.Start(new ProcessStartInfo("https://www.heinze.de/produktserie/vendor-waermedaemmung/21550848/") { UseShellExecute = true });
             }
             catch (Exception)
             { }
@@ -512,7 +512,7 @@ namespace IsoDesign
         {
             try
             {
-                System.Diagnostics.Process.Start("mailto:technik@vendor.example?subject=" + Sprachliste[144]);
+                System.Diagnostics.Process.Start(new ProcessStartInfo("mailto:technik@vendor.example?subject=" + Sprachliste[144]) { UseShellExecute = true });
             }
             catch (Exception)
             { }
@@ -522,7 +522,7 @@ namespace IsoDesign
         {
             try
             {
-                System.Diagnostics.Process.Start("http://www.vendor.example/");
+                System.Diagnostics.Process.Start(new ProcessStartInfo("http://www.vendor.example/") { UseShellExecute = true });
             }
             catch (Exception)
             { }
