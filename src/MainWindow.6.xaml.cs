@@ -396,7 +396,7 @@ namespace IsoDesign
 
                                 foreach (IsoElementInfo eli in eliPos)
                                 {
-                                    if(eli.randTyp == EdgeType.eingespannt || eli.randTyp == EdgeType.freierRand || eli.randTyp == EdgeType.filler)
+                                    if(eli.randTyp == EdgeType.eingespannt || eli.randTyp == EdgeType.gelenkig || eli.randTyp == EdgeType.filler)
                                     { 
 
                                         bool bAlreadyExits = false;
@@ -407,7 +407,7 @@ namespace IsoDesign
                                         Parts p = new Parts { bauteil = bt.Name, kurzElement = false, position = pos.Name, Name = eli.bezeichnung, anzBauteil = bt.AnzBauteil.ToString(), anzPos = pos.AnzPos.ToString(), anzahl = eli.length * pos.AnzPos * bt.AnzBauteil, sonderNummer = eli.sonderNr };
 
                                         // ggf. Kurzelement, dann nur einfache Anzahl hinterlegen
-                                        if (eli.isKurzEle && eli.randTyp == EdgeType.freierRand)
+                                        if (eli.isKurzEle && eli.randTyp == EdgeType.gelenkig)
                                         {
                                             // A short element on a free edge is counted per piece,
                                             // so its length is not used. Example: AnzPos 3,
@@ -476,14 +476,14 @@ namespace IsoDesign
 
                                 foreach (IsoElementInfo eli in eliPos)
                                 {
-                                    if (eli.randTyp == EdgeType.eingespannt || eli.randTyp == EdgeType.freierRand || eli.randTyp == EdgeType.filler)
+                                    if (eli.randTyp == EdgeType.eingespannt || eli.randTyp == EdgeType.gelenkig || eli.randTyp == EdgeType.filler)
                                     {
                                         bool bAlreadyExits = false;
 
                                         Parts p = new Parts { bauteil = bt.Name, position = pos.Name, Name = eli.bezeichnung, anzBauteil = bt.AnzBauteil.ToString(), anzPos = pos.AnzPos.ToString(), anzahl = eli.length * pos.AnzPos * bt.AnzBauteil, kurzElement = false, sonderNummer = eli.sonderNr };
 
                                         // ggf. Kurzelement, dann nur einfache Anzahl hinterlegen
-                                        if (eli.isKurzEle & eli.randTyp == EdgeType.freierRand)
+                                        if (eli.isKurzEle & eli.randTyp == EdgeType.gelenkig)
                                         {
                                             p.anzahl = pos.AnzPos * bt.AnzBauteil;
                                             p.kurzElement = true;
