@@ -18,6 +18,8 @@ namespace IsoDesign
 
         public BatchRequestWindow()
         {
+            // Owned by the main window, so the hidden window closes with it and does not keep the program running.
+            Owner = Global.mw;
             rbStatik.Visibility = Visibility.Collapsed;
             listPrintResults.Visibility = Visibility.Collapsed;
             rbOrder.Visibility = Visibility.Collapsed;

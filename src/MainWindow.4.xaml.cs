@@ -1071,6 +1071,7 @@ namespace IsoDesign
                     sendMail.editMail.EditValue = Global.options.CompanyEmail;
                     sendMail.editPhone.EditValue = Global.options.CompanyPhone;
                 }
+                sendMail._sendFullProject = true;
 
                 sendMail.gbSendMail.Header = Sprachliste[9];
                 sendMail.lbCompanyName.Label = Sprachliste[95];

@@ -54,6 +54,7 @@ namespace IsoDesign
                     sendMail.editMail.EditValue = Global.options.CompanyEmail;
                     sendMail.editPhone.EditValue = Global.options.CompanyPhone;
                 }
+                sendMail._sendFullProject = false;
 
                 // Labels are refreshed on each open so a language switch since the last open is
                 // shown.

@@ -17,10 +17,11 @@ namespace IsoDesign.Views
     public partial class SendMailattachment : Window
     {
         /// <summary>
-        /// Set once at construction. It chooses between the whole project and only the current
-        /// position, and it also picks the attachment name.
+        /// Set at construction and by the caller before each opening, since one window serves both
+        /// commands. It chooses between the whole project and only the current position, and it
+        /// also picks the attachment name.
         /// </summary>
-        bool _sendFullProject;
+        internal bool _sendFullProject;
 
         public SendMailattachment(bool sendFullProject)
         {

@@ -35,6 +35,7 @@ namespace DevExpress.XtraReports.UI
     public class XRControl : IDisposable
     {
         XRControlCollection controls;
+        Font font;
 
         public void Dispose() => Dispose(true);
 
@@ -43,7 +44,8 @@ namespace DevExpress.XtraReports.UI
         public string Name { get; set; }
         public virtual string Text { get; set; }
         public float Dpi { get; set; }
-        public Font Font { get; set; }
+        /// <summary>The font set on this control, else its parent's.</summary>
+        public Font Font { get => font ?? Parent?.Font; set => font = value; }
         public Color BackColor { get; set; }
         public Color ForeColor { get; set; }
         public PaddingInfo Padding { get; set; }
@@ -286,6 +288,16 @@ namespace DevExpress.XtraReports.UI
 
     public class BandCollection : Collection<Band>
     {
+        readonly XtraReport owner;
+
+        internal BandCollection(XtraReport owner) { this.owner = owner; }
+
+        protected override void InsertItem(int index, Band item)
+        {
+            item.Parent = owner;
+            base.InsertItem(index, item);
+        }
+
         public void AddRange(Band[] items)
         {
             foreach (var item in items) Add(item);
@@ -298,7 +310,9 @@ namespace DevExpress.XtraReports.UI
     {
         PrintingSystemBase printingSystem;
 
-        public BandCollection Bands { get; } = new BandCollection();
+        public XtraReport() { Bands = new BandCollection(this); }
+
+        public BandCollection Bands { get; }
 
         public Margins Margins { get; set; } = new Margins(100, 100, 100, 100);
 
