@@ -682,7 +682,7 @@ namespace IsoDesign
             {
                 if (position.BalkonTyp == BalconyType.Loggia)
                 {
-                    double lBalkon = position.LaengeY3;
+                    double lBalkon = position.LaengeY2;
                     double laengeKurzEle = ele.isoTyp.Get_lengthKurzEle(tragstufe) / 1000.0;
                     result = (lBalkon - 0.2) / (lBalkon - laengeKurzEle / 2.0);
                     result *= 0.4;

@@ -147,7 +147,7 @@ namespace IsoDesign
                         polygon.Add(new Point(-dIsoOffset, ly2orKragarmY2ohneKragarm));
                         polygon.Add(new Point(-dIsoOffset, ly2orKragarmY2ohneKragarm - 0.2));
                         polygon.Add(new Point(-dIsoOffset, ly2orKragarmY2ohneKragarm - 0.4));
-                        polygon.Add(new Point(-dIsoOffset, 0));
+                        polygon.Add(new Point(-dIsoOffset, meshTopBorder - dIsoOffset));
                         foreach (Column col in position1.ColumnListLoggia)
                         {
                             columnList.Add(new Point(col.X, col.Y));

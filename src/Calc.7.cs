@@ -41,6 +41,7 @@ namespace IsoDesign
                 double lk = ly + p.KragarmY2;
                 var top = new List<IsoElementInfo>();
                 Row(top, optimized, true, lx, d, d, ref posNr, ref fill, -d, -d, false, false);
+                // hinged: a clamped wall edge moves the outline's wall line (DoCalc), and the side pieces' wall ends are then no outline nodes
                 foreach (var ele in top.Where(e => e.randTyp == EdgeType.eingespannt)) ele.randTyp = EdgeType.gelenkig;
                 p.LoggiaTopEleList = Keep(p.LoggiaTopEleList, top, force);
                 p.LoggiaLeftEleList = Keep(p.LoggiaLeftEleList, new List<IsoElementInfo> { Piece(-d, ly, ly - 0.4, true), Piece(-d, ly - 0.4, -d, false) }, force);
@@ -53,7 +54,8 @@ namespace IsoDesign
                 loggia.Add(p.LoggiaLeftEleList.Skip(1).ToList());
                 p.LoggiaEleLists = loggia;
 
-                // inside corner: wall edge from -d (corner piece of width d) to LaengeX3, left wall edge from LaengeY3 up to -d
+                // inside corner: wall edge from -d (corner piece of width d) to LaengeX3, left wall edge from LaengeY3 up to 0
+                // (the free template, btInnerFree, moves the left edge up onto the corner)
                 posNr = 1;
                 fill = 0;
                 lx = p.LaengeX3;
@@ -63,7 +65,7 @@ namespace IsoDesign
                 Row(top, optimized, true, lx - fr, d, fr, ref posNr, ref fill, -d, -d, false, false);
                 var left = new List<IsoElementInfo>();
                 fill = 0;
-                Row(left, optimized, false, ly + d - fr, fr, 0, ref posNr, ref fill, -d, ly, false, false);
+                Row(left, optimized, false, ly - fr, fr, 0, ref posNr, ref fill, -d, ly, false, false);
                 p.InnerTopEleList = Keep(p.InnerTopEleList, top, force);
                 p.InnerLeftEleList = Keep(p.InnerLeftEleList, left, force);
                 var inner = new List<List<IsoElementInfo>> { p.InnerTopEleList };
