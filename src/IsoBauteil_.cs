@@ -18,8 +18,9 @@ namespace IsoDesign
         public int AnzBauteil { get { return anzBauteil; } set { if (anzBauteil == value) return; anzBauteil = value; RaisePropertyChanged("AnzBauteil"); } }
         public ObservableCollection<IsoPosition_> PositionList { get; set; } = new ObservableCollection<IsoPosition_>();
 
+        /// <summary>The first position until one is chosen (a new component gets none).</summary>
         [JsonIgnore]
-        public IsoPosition_ CurrentPosition { get { return currentPosition; } set { if (currentPosition == value) return; currentPosition = value; RaisePropertyChanged("CurrentPosition"); } }
+        public IsoPosition_ CurrentPosition { get { return currentPosition ?? (PositionList.Count > 0 ? PositionList[0] : null); } set { if (currentPosition == value) return; currentPosition = value; RaisePropertyChanged("CurrentPosition"); } }
 
         /// <summary>
         /// The open project that lists this component, or null.

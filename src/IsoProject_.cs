@@ -32,8 +32,9 @@ namespace IsoDesign
         public bool ShowISOMAXXMessage { get; set; } = true;
         public ObservableCollection<IsoBauteil_> BauteilList { get; set; } = new ObservableCollection<IsoBauteil_>();
 
+        /// <summary>The first component until one is chosen (a new project gets none).</summary>
         [JsonIgnore]
-        public IsoBauteil_ CurrentBauteil { get { return currentBauteil; } set { if (currentBauteil == value) return; currentBauteil = value; RaisePropertyChanged("CurrentBauteil"); } }
+        public IsoBauteil_ CurrentBauteil { get { return currentBauteil ?? (BauteilList.Count > 0 ? BauteilList[0] : null); } set { if (currentBauteil == value) return; currentBauteil = value; RaisePropertyChanged("CurrentBauteil"); } }
         /// <summary>Full path of the project file, "" while it was never saved.</summary>
         [JsonIgnore]
         public string filename { get; set; } = "";

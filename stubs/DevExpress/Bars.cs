@@ -34,7 +34,8 @@ namespace DevExpress.Xpf.Bars
 
         public ImageSource LargeGlyph { get => (ImageSource)GetValue(LargeGlyphProperty); set => SetValue(LargeGlyphProperty, value); }
 
-        public object Hint { get; set; }
+        /// <summary>The item's tooltip.</summary>
+        public object Hint { get => ToolTip; set => ToolTip = value; }
 
         public SuperTip SuperTip { get; set; } = new SuperTip();
 

@@ -2,6 +2,7 @@
 // that keep EditValue and raise EditValueChanged / SelectedIndexChanged when their value changes. Masks are kept as
 // values and used only as the display format; input is not restricted by them.
 using System;
+using System.Collections.Specialized;
 using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
@@ -208,6 +209,15 @@ namespace DevExpress.Xpf.Editors
             base.OnSelectionChanged(e);
             EditValue = ValueOf(SelectedItem);
             RaiseEvent(new RoutedEventArgs(SelectedIndexChangedEvent, this));
+        }
+
+        /// <summary>An item replaced in place (a caption translated) stays selected, so a bound index never passes -1.</summary>
+        protected override void OnItemsChanged(NotifyCollectionChangedEventArgs e)
+        {
+            if (e.Action == NotifyCollectionChangedAction.Replace && SelectedIndex >= 0 && SelectedIndex == e.NewStartingIndex)
+                SetCurrentValue(SelectedItemProperty, Items[SelectedIndex]);
+            else
+                base.OnItemsChanged(e);
         }
 
         protected override void OnDropDownOpened(EventArgs e)

@@ -1,12 +1,15 @@
 // Stand-in for the DevExpress grid and tree list (outside code that can't be had): they keep ItemsSource, the
-// selected row, columns and filter values and raise their events, but draw no rows (plain controls without a template).
+// selected row, columns and filter values and raise their events; the grid draws no rows, the tree list shows its
+// nodes in a plain tree view whose selection is its SelectedItem.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Collections.Specialized;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 using System.Windows.Markup;
 using System.Windows.Media;
 using DevExpress.Data.Filtering.Helpers;
@@ -165,6 +168,8 @@ namespace DevExpress.Xpf.Grid
 
         internal abstract DataViewBase DataView { get; }
 
+        internal bool Updating => updates > 0;
+
         public event SelectedItemChangedEventHandler SelectedItemChanged
         {
             add => AddHandler(SelectedItemChangedEvent, value);
@@ -202,7 +207,10 @@ namespace DevExpress.Xpf.Grid
         {
             RaiseEvent(new SelectedItemChangedEventArgs(SelectedItemChangedEvent, e.OldValue, e.NewValue));
             DataView?.RaiseEvent(new FocusedRowChangedEventArgs(DataViewBase.FocusedRowChangedEvent, e.OldValue, e.NewValue));
+            ShowSelection();
         }
+
+        internal virtual void ShowSelection() { }
     }
 
     [ContentProperty("Columns")]
@@ -229,10 +237,63 @@ namespace DevExpress.Xpf.Grid
         }
     }
 
+    /// <summary>Every node is shown expanded, captioned by the first column's field. When the selected row leaves the
+    /// tree (outside a data update), the row now at its place is selected.</summary>
     [ContentProperty("Columns")]
     public class TreeListControl : DataControlBase
     {
+        readonly TreeView tree = new TreeView();
+        readonly List<TreeViewItem> shown = new List<TreeViewItem>();
         TreeListView view;
+        bool syncing;
+
+        public TreeListControl()
+        {
+            AddVisualChild(tree);
+            tree.SelectedItemChanged += (s, e) => { if (!syncing && e.NewValue is TreeViewItem item) SelectedItem = item.Tag; };
+        }
+
+        protected override int VisualChildrenCount => 1;
+
+        protected override Visual GetVisualChild(int index) => tree;
+
+        protected override Size MeasureOverride(Size constraint) { tree.Measure(constraint); return tree.DesiredSize; }
+
+        protected override Size ArrangeOverride(Size arrangeBounds) { tree.Arrange(new Rect(arrangeBounds)); return arrangeBounds; }
+
+        internal void ShowNodes()
+        {
+            if (Updating || view == null) return;
+            int at = shown.FindIndex(i => i.Tag == SelectedItem);
+            syncing = true;
+            tree.Items.Clear();
+            shown.Clear();
+            foreach (var node in view.Nodes) tree.Items.Add(Show(node));
+            syncing = false;
+            if (SelectedItem != null && at >= 0 && shown.Count > 0 && !shown.Exists(i => i.Tag == SelectedItem))
+                SelectedItem = shown[Math.Min(at, shown.Count - 1)].Tag;
+            else
+                ShowSelection();
+        }
+
+        TreeViewItem Show(TreeListNode node)
+        {
+            var item = new TreeViewItem { Tag = node.Content, IsExpanded = true };
+            if (Columns.Count > 0) item.SetBinding(HeaderedItemsControl.HeaderProperty, new Binding(Columns[0].FieldName) { Source = node.Content });
+            else item.Header = node.Content;
+            shown.Add(item);
+            foreach (var child in node.Nodes) item.Items.Add(Show(child));
+            return item;
+        }
+
+        internal override void ShowSelection()
+        {
+            syncing = true;
+            var item = shown.Find(i => i.Tag == SelectedItem);
+            if (item != null) item.IsSelected = true;
+            else if (tree.SelectedItem is TreeViewItem old) old.IsSelected = false;
+            syncing = false;
+        }
 
         public ColumnCollection<TreeListColumn> Columns { get; } = new ColumnCollection<TreeListColumn>();
 
@@ -291,16 +352,36 @@ namespace DevExpress.Xpf.Grid
     public class TreeListView : DataViewBase
     {
         List<TreeListNode> nodes;
+        readonly List<INotifyCollectionChanged> watched = new List<INotifyCollectionChanged>();
 
         public string ChildNodesPath { get; set; }
 
         public IChildNodesSelector ChildNodesSelector { get; set; }
 
-        public List<TreeListNode> Nodes => nodes ?? (nodes = Build(DataControl?.Rows ?? new List<object>()));
+        public List<TreeListNode> Nodes => nodes ?? (nodes = Build(Watch(DataControl?.ItemsSource)));
 
         public void ExpandAllNodes() => Expand(Nodes);
 
-        internal override void Refresh() => nodes = null;
+        /// <summary>Built anew on the next use; a change of any shown collection refreshes.</summary>
+        internal override void Refresh()
+        {
+            foreach (var collection in watched) collection.CollectionChanged -= Changed;
+            watched.Clear();
+            nodes = null;
+            (DataControl as TreeListControl)?.ShowNodes();
+        }
+
+        void Changed(object sender, NotifyCollectionChangedEventArgs e) => Refresh();
+
+        IEnumerable Watch(object items)
+        {
+            if (items is INotifyCollectionChanged collection)
+            {
+                collection.CollectionChanged += Changed;
+                watched.Add(collection);
+            }
+            return items as IEnumerable ?? new object[0];
+        }
 
         List<TreeListNode> Build(IEnumerable items)
         {
@@ -309,7 +390,7 @@ namespace DevExpress.Xpf.Grid
             {
                 var children = ChildNodesSelector?.SelectChildren(item)
                     ?? (ChildNodesPath == null ? null : item?.GetType().GetProperty(ChildNodesPath)?.GetValue(item) as IEnumerable);
-                list.Add(new TreeListNode(item, Build(children ?? new object[0])));
+                list.Add(new TreeListNode(item, Build(Watch(children))));
             }
             return list;
         }

@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress layout control (outside code that can't be had): layout groups are stack panels
-// that are the logical parents of their children; a layout item holds one control beside a label kept as a value.
+// that are the logical parents of their children; a layout item holds one control under its label.
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
@@ -23,9 +23,10 @@ namespace DevExpress.Xpf.LayoutControl
     {
     }
 
-    public class LayoutItem : ContentControl
+    /// <summary>The label is shown as the header above the control.</summary>
+    public class LayoutItem : HeaderedContentControl
     {
-        public object Label { get; set; }
+        public object Label { get => Header; set => Header = value; }
     }
 
     public class GroupBox : System.Windows.Controls.GroupBox
