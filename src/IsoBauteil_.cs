@@ -38,12 +38,13 @@ namespace IsoDesign
         }
 
         /// <summary>
-        /// Marks the owning project changed.
+        /// Marks the owning project changed; not before the main window is loaded, so the names the
+        /// start gives its default project leave it unchanged (it is replaced by a file opened next).
         /// </summary>
         public void SetChanged()
         {
             var prj = GetParent();
-            if (prj != null)
+            if (prj != null && (Global.mw == null || Global.mw.IsLoaded))
                 prj.HasChanged = true;
         }
 
