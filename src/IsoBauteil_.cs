@@ -18,8 +18,9 @@ namespace IsoDesign
         public int AnzBauteil { get { return anzBauteil; } set { if (anzBauteil == value) return; anzBauteil = value; RaisePropertyChanged("AnzBauteil"); } }
         public ObservableCollection<IsoPosition_> PositionList { get; set; } = new ObservableCollection<IsoPosition_>();
 
+        /// <summary>The first position until one is chosen (a new component gets none).</summary>
         [JsonIgnore]
-        public IsoPosition_ CurrentPosition { get { return currentPosition; } set { if (currentPosition == value) return; currentPosition = value; RaisePropertyChanged("CurrentPosition"); } }
+        public IsoPosition_ CurrentPosition { get { return currentPosition ?? (PositionList.Count > 0 ? PositionList[0] : null); } set { if (currentPosition == value) return; currentPosition = value; RaisePropertyChanged("CurrentPosition"); } }
 
         /// <summary>
         /// The open project that lists this component, or null.
@@ -37,12 +38,13 @@ namespace IsoDesign
         }
 
         /// <summary>
-        /// Marks the owning project changed.
+        /// Marks the owning project changed; not before the main window is loaded, so the names the
+        /// start gives its default project leave it unchanged (it is replaced by a file opened next).
         /// </summary>
         public void SetChanged()
         {
             var prj = GetParent();
-            if (prj != null)
+            if (prj != null && (Global.mw == null || Global.mw.IsLoaded))
                 prj.HasChanged = true;
         }
 
