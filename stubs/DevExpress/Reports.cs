@@ -196,49 +196,37 @@ namespace DevExpress.XtraReports.UI
 
     public class XRTable : XRControl, ISupportInitialize
     {
-        public XRTable() { Rows = new RowCollection(this); }
+        public XRTable() { Rows = new OwnedCollection<XRTableRow>(this); }
 
-        public RowCollection Rows { get; }
+        public OwnedCollection<XRTableRow> Rows { get; }
 
         public void BeginInit() { }
 
         public void EndInit() { }
 
         protected override IEnumerable<XRControl> Children => Rows;
-
-        public class RowCollection : Collection<XRTableRow>
-        {
-            readonly XRTable owner;
-
-            internal RowCollection(XRTable owner) { this.owner = owner; }
-
-            protected override void InsertItem(int index, XRTableRow item)
-            {
-                item.Parent = owner;
-                base.InsertItem(index, item);
-            }
-        }
     }
 
     public class XRTableRow : XRControl
     {
-        public XRTableRow() { Cells = new CellCollection(this); }
+        public XRTableRow() { Cells = new OwnedCollection<XRTableCell>(this); }
 
-        public CellCollection Cells { get; }
+        public OwnedCollection<XRTableCell> Cells { get; }
 
         protected override IEnumerable<XRControl> Children => Cells;
+    }
 
-        public class CellCollection : Collection<XRTableCell>
+    /// <summary>The rows of a table and the cells of a row: each item gets the owner as its parent.</summary>
+    public class OwnedCollection<T> : Collection<T> where T : XRControl
+    {
+        readonly XRControl owner;
+
+        internal OwnedCollection(XRControl owner) { this.owner = owner; }
+
+        protected override void InsertItem(int index, T item)
         {
-            readonly XRTableRow owner;
-
-            internal CellCollection(XRTableRow owner) { this.owner = owner; }
-
-            protected override void InsertItem(int index, XRTableCell item)
-            {
-                item.Parent = owner;
-                base.InsertItem(index, item);
-            }
+            item.Parent = owner;
+            base.InsertItem(index, item);
         }
     }
 
