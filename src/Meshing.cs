@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
+using IsoDesign.Common.Ext;
 using SharpFELib;
 using VelleTo;
 
@@ -34,11 +35,11 @@ namespace IsoDesign
                 pts = new List<Point>(outline);
                 outlineCount = n;
                 double h = 0;
-                for (int i = 0; i < n; i++) h = Math.Max(h, Dist(pts[i], pts[(i + 1) % n]));
+                for (int i = 0; i < n; i++) h = Math.Max(h, pts[i].Distance(pts[(i + 1) % n]));
                 if (h <= 0) return false;
 
                 foreach (Point c in columns)
-                    if (Inside(c) && pts.All(p => Dist(p, c) > 1e-6) && SegmentDistance(c) > 1e-4) pts.Add(c);
+                    if (Inside(c) && pts.All(p => p.Distance(c) > 1e-6) && SegmentDistance(c) > 1e-4) pts.Add(c);
                 int fixedCount = pts.Count;
                 double minX = pts.Min(p => p.X), maxX = pts.Max(p => p.X), minY = pts.Min(p => p.Y), maxY = pts.Max(p => p.Y);
                 double dy = h * Math.Sqrt(3) / 2;
@@ -46,7 +47,7 @@ namespace IsoDesign
                     for (double x = minX + (j % 2 == 0 ? h / 2 : 0); x < maxX; x += h)
                     {
                         var q = new Point(x, minY + j * dy);
-                        if (Inside(q) && SegmentDistance(q) >= 0.5 * h && pts.Skip(n).Take(fixedCount - n).All(c => Dist(c, q) >= 0.5 * h)) pts.Add(q);
+                        if (Inside(q) && SegmentDistance(q) >= 0.5 * h && pts.Skip(n).Take(fixedCount - n).All(c => c.Distance(q) >= 0.5 * h)) pts.Add(q);
                     }
 
                 // Delaunay triangulation inside a large super triangle (its corners are the last three points)
@@ -78,11 +79,11 @@ namespace IsoDesign
                 {
                     if (tris[t] == null || !inside[t]) continue;
                     Point a = pts[tris[t][0]], b = pts[tris[t][1]], c = pts[tris[t][2]];
-                    double lMin = Math.Min(Dist(a, b), Math.Min(Dist(b, c), Dist(c, a)));
-                    double lMax = Math.Max(Dist(a, b), Math.Max(Dist(b, c), Dist(c, a)));
+                    double lMin = Math.Min(a.Distance(b), Math.Min(b.Distance(c), c.Distance(a)));
+                    double lMax = Math.Max(a.Distance(b), Math.Max(b.Distance(c), c.Distance(a)));
                     Point cc = Circumcentre(a, b, c);
-                    if (lMax <= 1.2 * h && Dist(cc, a) <= 1.2 * lMin) continue;
-                    if (!Inside(cc) || Encroaches(cc) || pts.Any(p => Dist(p, cc) < 1e-3 * h)) continue;
+                    if (lMax <= 1.2 * h && cc.Distance(a) <= 1.2 * lMin) continue;
+                    if (!Inside(cc) || Encroaches(cc) || pts.Any(p => p.Distance(cc) < 1e-3 * h)) continue;
                     pts.Add(cc);
                     int home = Locate(cc);
                     if (home < 0 || !inside[home] || !InsertPoint(pts.Count - 1, home)) pts.RemoveAt(pts.Count - 1);
@@ -138,7 +139,7 @@ namespace IsoDesign
                     if (fixedEdges.Contains((a, b)) || !edgeOf.TryGetValue((b, a), out int nb) || cavity.Contains(nb)) continue;
                     var w = tris[nb];
                     Point cc = Circumcentre(pts[w[0]], pts[w[1]], pts[w[2]]);
-                    if (Dist(cc, pts[p]) < Dist(cc, pts[w[0]]) * (1 - 1e-12)) { cavity.Add(nb); stack.Push(nb); }
+                    if (cc.Distance(pts[p]) < cc.Distance(pts[w[0]]) * (1 - 1e-12)) { cavity.Add(nb); stack.Push(nb); }
                 }
             }
             var rim = new List<(int, int)>();
@@ -209,7 +210,7 @@ namespace IsoDesign
                 Point a = pts[i], b = pts[(i + 1) % outlineCount];
                 double l2 = (b.X - a.X) * (b.X - a.X) + (b.Y - a.Y) * (b.Y - a.Y);
                 double t = l2 == 0 ? 0 : Math.Max(0, Math.Min(1, ((p.X - a.X) * (b.X - a.X) + (p.Y - a.Y) * (b.Y - a.Y)) / l2));
-                d = Math.Min(d, Dist(p, new Point(a.X + t * (b.X - a.X), a.Y + t * (b.Y - a.Y))));
+                d = Math.Min(d, p.Distance(new Point(a.X + t * (b.X - a.X), a.Y + t * (b.Y - a.Y))));
             }
             return d;
         }
@@ -220,7 +221,7 @@ namespace IsoDesign
             for (int i = 0; i < outlineCount; i++)
             {
                 Point a = pts[i], b = pts[(i + 1) % outlineCount];
-                if (Dist(p, new Point((a.X + b.X) / 2, (a.Y + b.Y) / 2)) < Dist(a, b) / 2) return true;
+                if (p.Distance(new Point((a.X + b.X) / 2, (a.Y + b.Y) / 2)) < a.Distance(b) / 2) return true;
             }
             return false;
         }
@@ -246,11 +247,6 @@ namespace IsoDesign
         private static bool Crosses(Point p, Point q, Point a, Point b)
         {
             return Cross(a, b, p) * Cross(a, b, q) < 0 && Cross(p, q, a) * Cross(p, q, b) < 0;
-        }
-
-        private static double Dist(Point a, Point b)
-        {
-            return Math.Sqrt((a.X - b.X) * (a.X - b.X) + (a.Y - b.Y) * (a.Y - b.Y));
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Windows;
+using IsoDesign.Common.Ext;
 using VelleTo;
 
 namespace IsoDesign
@@ -8,7 +9,7 @@ namespace IsoDesign
     {
         public double distance(Point p1, Point p2)
         {
-            return Math.Sqrt(Math.Pow(p2.X - p1.X, 2) + Math.Pow(p2.Y - p1.Y, 2));
+            return p1.Distance(p2);
         }
 
         /// <summary>
