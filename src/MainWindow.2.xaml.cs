@@ -655,6 +655,9 @@ namespace IsoDesign
                         case IsoDesign.Data.Language.French:
                             ckAppLanguageFR.IsChecked = true;
                             break;
+                        case IsoDesign.Data.Language.NotSet:
+                            ckAppLanguageNumbers.IsChecked = true;
+                            break;
 
                         // A language without a menu entry throws, and the catch ignores it, so no
                         // entry is checked.
@@ -725,6 +728,9 @@ namespace IsoDesign
                             break;
                         case IsoDesign.Data.Language.French:
                             ckPrintLanguageFR.IsChecked = true;
+                            break;
+                        case IsoDesign.Data.Language.NotSet:
+                            ckPrintLanguageNumbers.IsChecked = true;
                             break;
 
                         default:

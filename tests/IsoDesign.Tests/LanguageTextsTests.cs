@@ -23,5 +23,16 @@ namespace IsoDesign.Tests
             }
             Assert.Equal("449", Lines(Properties.Resources.numbers)[449]);
         }
+
+        [Fact]
+        public void EveryLanguageOfTheMenusHasTextsForEveryIndex()
+        {
+            // Translation reads these for the other menu languages; an empty list breaks the start at Sprachliste[1].
+            var r = new[] { Properties.Resources.fr, Properties.Resources.lt, Properties.Resources.dk, Properties.Resources.fi,
+                Properties.Resources.ro, Properties.Resources.et, Properties.Resources.sk, Properties.Resources.cz,
+                Properties.Resources.pl, Properties.Resources.rus, Properties.Resources.nl, Properties.Resources.hun, Properties.Resources.esp };
+            foreach (string text in r)
+                Assert.True(text != null && Lines(text).Length >= 450);
+        }
     }
 }
