@@ -592,9 +592,11 @@ namespace IsoDesign
 
             try
             {
-                // The dialog's PrintReport and PrintOrder flags decide the content. If neither is
-                // set, only the main report page is previewed.
+                // The dialog's PrintReport and PrintOrder flags decide the content. Nothing is
+                // previewed unless OK was pressed.
                 printSelection.ShowDialog();
+                if (!printSelection.Print)
+                    return;
                 MainReport rep = new MainReport();
                 rep.FillData(project, Data.Language.NotSet);
                 float contentWidth = rep.PageWidth - Global.options.MarginLeft - Global.options.MarginRight;
