@@ -670,11 +670,11 @@ namespace IsoDesign
         /// <summary>
         /// Returns 1 for normal elements. For short free-edge elements, it returns the element
         /// length, or a loggia factor. Example: lBalkon 2.0, short length 0.5 gives (1.8/1.75)*0.4,
-        /// which is about 0.411. Also switches the displayed units.
+        /// which is about 0.411. Also switches the displayed units. Reads the given position, else the current one.
         /// </summary>
-        public double GetScaleLoad(IsoElementInfo ele, int tragstufe)
+        public double GetScaleLoad(IsoElementInfo ele, int tragstufe, IsoPosition_ position = null)
         {
-            IsoPosition_ position = Global.projects.CurrentProject.CurrentBauteil.CurrentPosition;
+            position = position ?? Global.projects.CurrentProject.CurrentBauteil.CurrentPosition;
             mainWindow.tragstufenResults.EinheitMEd.Content = "[kNm/m]";
             mainWindow.tragstufenResults.EinheitVEd.Content = "[kN/m]";
             double result = 1.0;

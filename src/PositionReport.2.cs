@@ -163,7 +163,7 @@ namespace IsoDesign
                                 // equals GetScaleLoad(...) * 1000 / length, with the length in mm.
                                 // For example, a 300 mm element with scale 0.4 gives faktorEd 1
                                 // and faktorL 1.333.
-                                faktorEd = calc.GetScaleLoad(eleInfo, eleInfo.querkraftTragstufe)/0.4;
+                                faktorEd = calc.GetScaleLoad(eleInfo, eleInfo.querkraftTragstufe, position)/0.4;
                                 faktorL = 0.4 / eleInfo.isoTyp.Get_lengthKurzEle(eleInfo.querkraftTragstufe) * 1000;
                             }
 

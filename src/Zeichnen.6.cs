@@ -72,7 +72,7 @@ namespace IsoDesign {
                     if (element.isKurzEle && element.randTyp == EdgeType.gelenkig && position.BalkonTyp != BalconyType.Free) {
                         factor = 400 / element.isoTyp.Get_lengthKurzEle(element.querkraftTragstufe);
                         Bemessung bemessung = new Bemessung();
-                        factor = factor * bemessung.GetScaleLoad(element, element.querkraftTragstufe) / 0.4;
+                        factor = factor * bemessung.GetScaleLoad(element, element.querkraftTragstufe, position) / 0.4;
                     }
                     if (element.randTyp == EdgeType.eingespannt || element.randTyp == EdgeType.gelenkig) {
                         for (int i = 0; i < element.bearingNodes.Count - 1; i++) {
@@ -449,7 +449,7 @@ namespace IsoDesign {
                                 if (element.isKurzEle && element.randTyp == EdgeType.gelenkig) {
                                     if (position.BalkonTyp != BalconyType.Free) {
                                         var bemessung = new Bemessung();
-                                        scaleFactor = bemessung.GetScaleLoad(element, element.querkraftTragstufe) / 0.4 / targetLenght;
+                                        scaleFactor = bemessung.GetScaleLoad(element, element.querkraftTragstufe, position) / 0.4 / targetLenght;
                                     } else {
                                         scaleFactor = 1.0 / element.length;
                                     }
@@ -545,7 +545,7 @@ namespace IsoDesign {
                             var bemessung = new Bemessung();
                             // factor converts between element values and per-metre values; below
                             // it divides vRd and multiplies vEd.
-                            var factor = bemessung.GetScaleLoad(element, element.querkraftTragstufe);
+                            var factor = bemessung.GetScaleLoad(element, element.querkraftTragstufe, position);
 
 
                             element.elliPosBez2.Stroke = Data.Const.farbeMasse;
