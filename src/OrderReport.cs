@@ -5,6 +5,7 @@ using IsoDesign.Data;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Drawing;
 namespace IsoDesign
 {
@@ -168,7 +169,8 @@ public class OrderReport : XtraReport
                 SubBandPosWise.Visible = posWise;
                 SubBandShort.Visible = sumUp;
 
-                foreach (Parts p in partList)
+                // The summed parts get the same unit and name additions as the position-wise ones.
+                foreach (Parts p in partList.Concat(partListSum))
                 {
                     if (p.brand != "")
                         p.Name += " " + p.brand;
@@ -188,9 +190,8 @@ public class OrderReport : XtraReport
 
                     if (p.kurzElement)
                     {
-                        // Short elements take their unit from MainWindow's language list, not from
-                        // this report's list.
-                        p.einheit = MainWindow.Sprachliste[377];
+                        // Short elements take their unit from this report's language list.
+                        p.einheit = Sprachliste[377];
                     }
                     else
                     {
