@@ -67,7 +67,7 @@ namespace IsoDesign.Views
             {
                 copyTo = "";
             }
-            string subject = MainWindow.Sprachliste[10];
+            string subject = MainWindow.Sprachliste[_sendFullProject ? 9 : 10];
             // The body holds company, person, phone and comment, one per line.
             string body = editCompany.Text + Environment.NewLine + editPerson.Text + Environment.NewLine + editPhone.Text + Environment.NewLine + editComment.Text;
             string sendMailTo = "support@vendor.example";
