@@ -1002,7 +1002,7 @@ namespace IsoDesign
                     }
 
                     ExcelWriter writer = new ExcelWriter();
-                    writer.WritePartsToExcelFile(partList, saveFileDialog1.FileName, (bool)requestSelection.ckPosWise.IsChecked, aktProject.Name);
+                    writer.WritePartsToExcelFile(partList, saveFileDialog1.FileName, (bool)requestSelection.ckPosWise.IsChecked, aktProject.Name, Sprachliste);
                     try
                     {
                         // The written file is opened with its associated application. Failure, for

@@ -14,9 +14,12 @@ namespace IsoDesign.Tests
             new Parts { bauteil = "Haus A", anzBauteil = "2", position = "Pos 1", anzPos = "3", Name = "IPQ 10", sonderNummer = "S1", brand = "F120", anzahl = 6, kurzElement = true },
         };
 
+        // The English texts, split as Translation.TranslationChanged splits them on Windows.
+        private static readonly List<string> texts = new List<string>(Properties.Resources.en.Split(new[] { "\r\n" }, System.StringSplitOptions.RemoveEmptyEntries));
+
         private static ExcelWorksheet WriteAndRead(bool posWise, string file)
         {
-            new ExcelWriter().WritePartsToExcelFile(parts, file, posWise, "Projekt 1");
+            new ExcelWriter().WritePartsToExcelFile(parts, file, posWise, "Projekt 1", texts);
             return new ExcelPackage(new FileInfo(file)).Workbook.Worksheets["Stückliste"];
         }
 
@@ -26,9 +29,11 @@ namespace IsoDesign.Tests
             string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xlsx");
             ExcelWorksheet sheet = WriteAndRead(true, file);
             Assert.Equal("Projekt 1", sheet.Cells[1, 1].Text);
+            Assert.Equal(new object[] { "Component", "Qty Component", "Position", "Qty Position", "Insulation element", "Sondernummer", "Fire protection", "two-part", "Qty", "Einheit" },
+                System.Array.ConvertAll(new[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10 }, c => sheet.Cells[3, c].Value));
             Assert.Equal(new object[] { "Haus A", "2", "Pos 1", "3", "IP 20  WD180", "", "", false, 7.5, "m" },
                 System.Array.ConvertAll(new[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10 }, c => sheet.Cells[4, c].Value ?? ""));
-            Assert.Equal(new object[] { "IPQ 10", "S1", "F120", 6.0, "Stk." },
+            Assert.Equal(new object[] { "IPQ 10", "S1", "F120", 6.0, "pcs" },
                 System.Array.ConvertAll(new[] { 5, 6, 7, 9, 10 }, c => sheet.Cells[5, c].Value));
             Assert.Null(sheet.Cells[6, 1].Value);
             File.Delete(file);
@@ -39,10 +44,10 @@ namespace IsoDesign.Tests
         {
             string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xlsx");
             ExcelWorksheet sheet = WriteAndRead(false, file);
-            Assert.Equal("Bezeichnung", sheet.Cells[3, 1].Text);
+            Assert.Equal("Insulation element", sheet.Cells[3, 1].Text);
             Assert.Equal("IP 20  WD180", sheet.Cells[4, 1].Text);
             Assert.Equal(7.5, sheet.Cells[4, 5].Value);
-            Assert.Equal("Stk.", sheet.Cells[5, 6].Text);
+            Assert.Equal("pcs", sheet.Cells[5, 6].Text);
             Assert.Null(sheet.Cells[6, 1].Value);
             File.Delete(file);
         }
