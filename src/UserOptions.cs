@@ -29,12 +29,12 @@ namespace IsoDesign
         public int MarginTop { get; set; } = 254;
         public int MarginBottom { get; set; } = 254;
 
-        /// <summary>null while not entered (the registration asks for them).</summary>
-        public string CompanyName { get; set; }
+        /// <summary>City and e-mail are null while not entered (the registration asks for them); the others "".</summary>
+        public string CompanyName { get; set; } = "";
         public string CompanyCity { get; set; }
         public string CompanyEmail { get; set; }
-        public string CompanyPhone { get; set; }
-        public string Ansprechpartner { get; set; }
+        public string CompanyPhone { get; set; } = "";
+        public string Ansprechpartner { get; set; } = "";
 
         public static bool SaveSettingsFile(UserOptions options, string path)
         {

@@ -39,9 +39,11 @@ namespace IsoDesign.Tests
                 Assert.Equal(254, read.MarginRight);
                 Assert.Equal(new[] { @"C:\p\a.isoprj", @"C:\p\b.isoprj" }, read.RecentFiles);
                 Assert.Equal("Planer GmbH", read.CompanyName);
-                // The registration tells an unentered field (null) from an empty one.
+                // The registration tells an unentered city or e-mail (null) from an empty one; the request
+                // leaves out the never entered person and phone ("").
                 Assert.Equal("", read.CompanyEmail);
                 Assert.Null(read.CompanyCity);
+                Assert.Equal(new[] { "", "" }, new[] { read.Ansprechpartner, read.CompanyPhone });
             }
             finally
             {
