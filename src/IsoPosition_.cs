@@ -1491,7 +1491,7 @@ namespace IsoDesign
                 str=string.Format(MainWindow.Sprachliste[114],Const.maxLyLever*laengenEinheitWert,laengenEinheit);
                 inputFehler.LaengeY1 = MainWindow.Sprachliste[24] + ": " + str;
               }
-              RaisePropertyChanged("colDistancey", true);
+              RaisePropertyChanged("ColDistanceY_", true);
             }
             break;
           
@@ -1539,7 +1539,7 @@ namespace IsoDesign
                 str=string.Format(MainWindow.Sprachliste[179],max*laengenEinheitWert,laengenEinheit);
                 inputFehler.KragarmY2 = MainWindow.Sprachliste[26] + ": " + str;
               }
-              RaisePropertyChanged("colDistancey", true);
+              RaisePropertyChanged("ColDistanceY_", true);
             }
             break;
           
@@ -1574,7 +1574,7 @@ namespace IsoDesign
                 str=string.Format(MainWindow.Sprachliste[123],max*laengenEinheitWert,laengenEinheit);
                 inputFehler.LaengeY3 = MainWindow.Sprachliste[24] + ": " + str;
               }
-              RaisePropertyChanged("colDistancey", true);
+              RaisePropertyChanged("ColDistanceY_", true);
             }
             break;
           
@@ -1595,7 +1595,7 @@ namespace IsoDesign
                 str=string.Format(MainWindow.Sprachliste[125],Const.maxLkyInner*laengenEinheitWert,laengenEinheit);
                 inputFehler.KragarmY3 = MainWindow.Sprachliste[26] + ": " + str;
               }
-              RaisePropertyChanged("colDistancey", true);
+              RaisePropertyChanged("ColDistanceY_", true);
             }
             break;
           
@@ -1658,7 +1658,7 @@ namespace IsoDesign
                 str=string.Format(MainWindow.Sprachliste[133],Const.maxLkyOuter*laengenEinheitWert,laengenEinheit);
                 inputFehler.KragarmY4 = MainWindow.Sprachliste[26] + ": " + str;
               }
-              RaisePropertyChanged("colDistancey", true);
+              RaisePropertyChanged("ColDistanceY_", true);
             }
             break;
           
@@ -1680,7 +1680,7 @@ namespace IsoDesign
             break;
           
           case "col1Lever_":
-            RaisePropertyChanged("colDistancey",true);
+            RaisePropertyChanged("ColDistanceY_",true);
             break;
           
           case "col1Loggia_":
