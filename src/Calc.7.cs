@@ -98,6 +98,16 @@ namespace IsoDesign
                 RenewPosNr(new List<List<IsoElementInfo>> { p.LoggiaLeftEleList, p.LoggiaTopEleList, p.LoggiaRightEleList }, 1);
                 RenewPosNr(new List<List<IsoElementInfo>> { p.InnerLeftEleList, p.InnerTopEleList }, 1);
                 RenewPosNr(new List<List<IsoElementInfo>> { p.OuterTopEleList, p.OuterRightEleList }, 1);
+
+                // free outline: each edge laid anew with its own edge type when forced or marked (a change of bearing)
+                if (force || p.FreeEdgeList.Any(fe => fe.needElements))
+                {
+                    foreach (FreeEdge fe in p.FreeEdgeList)
+                    {
+                        FillEdge(fe, fe.eleLists[0][0].randTyp);
+                        fe.needElements = false;
+                    }
+                }
                 SetAnschlussInfos();
             }
             catch (Exception)
