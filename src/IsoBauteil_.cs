@@ -14,13 +14,13 @@ namespace IsoDesign
         private int anzBauteil = 1;
         private IsoPosition_ currentPosition;
 
-        public string Name { get { return name; } set { if (name == value) return; name = value; RaisePropertyChanged("Name"); } }
-        public int AnzBauteil { get { return anzBauteil; } set { if (anzBauteil == value) return; anzBauteil = value; RaisePropertyChanged("AnzBauteil"); } }
+        public string Name { get { return name; } set { if (name == value) return; name = value; RaisePropertyChanged("Name"); SetChanged(); } }
+        public int AnzBauteil { get { return anzBauteil; } set { if (anzBauteil == value) return; anzBauteil = value; RaisePropertyChanged("AnzBauteil"); SetChanged(); } }
         public ObservableCollection<IsoPosition_> PositionList { get; set; } = new ObservableCollection<IsoPosition_>();
 
-        /// <summary>The first position until one is chosen (a new component gets none).</summary>
+        /// <summary>The first position until one is chosen or when the chosen one was removed (a new component gets none).</summary>
         [JsonIgnore]
-        public IsoPosition_ CurrentPosition { get { return currentPosition ?? (PositionList.Count > 0 ? PositionList[0] : null); } set { if (currentPosition == value) return; currentPosition = value; RaisePropertyChanged("CurrentPosition"); } }
+        public IsoPosition_ CurrentPosition { get { return currentPosition != null && PositionList.Contains(currentPosition) ? currentPosition : (PositionList.Count > 0 ? PositionList[0] : null); } set { if (currentPosition == value) return; currentPosition = value; RaisePropertyChanged("CurrentPosition"); } }
 
         /// <summary>
         /// The open project that lists this component, or null.

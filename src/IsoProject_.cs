@@ -22,19 +22,19 @@ namespace IsoDesign
         private Language printLanguage = Global.options.PrintLanguage;
         private IsoBauteil_ currentBauteil;
 
-        public string Name { get { return name; } set { if (name == value) return; name = value; RaisePropertyChanged("Name"); } }
-        public string Comment { get { return comment; } set { if (comment == value) return; comment = value; RaisePropertyChanged("Comment"); } }
-        public string ProjektNummer { get { return projektNummer; } set { if (projektNummer == value) return; projektNummer = value; RaisePropertyChanged("ProjektNummer"); } }
+        public string Name { get { return name; } set { if (name == value) return; name = value; RaisePropertyChanged("Name"); SetChanged(); } }
+        public string Comment { get { return comment; } set { if (comment == value) return; comment = value; RaisePropertyChanged("Comment"); SetChanged(); } }
+        public string ProjektNummer { get { return projektNummer; } set { if (projektNummer == value) return; projektNummer = value; RaisePropertyChanged("ProjektNummer"); SetChanged(); } }
         public Code Code { get { return code; } set { if (code == value) return; code = value; RaisePropertyChanged("Code"); } }
-        public Language PrintLanguage { get { return printLanguage; } set { if (printLanguage == value) return; printLanguage = value; RaisePropertyChanged("PrintLanguage"); } }
+        public Language PrintLanguage { get { return printLanguage; } set { if (printLanguage == value) return; printLanguage = value; RaisePropertyChanged("PrintLanguage"); SetChanged(); } }
         /// <summary>The notices about the product change are shown once per project.</summary>
         public bool ShowIPMessage { get; set; } = true;
         public bool ShowISOMAXXMessage { get; set; } = true;
         public ObservableCollection<IsoBauteil_> BauteilList { get; set; } = new ObservableCollection<IsoBauteil_>();
 
-        /// <summary>The first component until one is chosen (a new project gets none).</summary>
+        /// <summary>The first component until one is chosen or when the chosen one was removed (a new project gets none).</summary>
         [JsonIgnore]
-        public IsoBauteil_ CurrentBauteil { get { return currentBauteil ?? (BauteilList.Count > 0 ? BauteilList[0] : null); } set { if (currentBauteil == value) return; currentBauteil = value; RaisePropertyChanged("CurrentBauteil"); } }
+        public IsoBauteil_ CurrentBauteil { get { return currentBauteil != null && BauteilList.Contains(currentBauteil) ? currentBauteil : (BauteilList.Count > 0 ? BauteilList[0] : null); } set { if (currentBauteil == value) return; currentBauteil = value; RaisePropertyChanged("CurrentBauteil"); } }
         /// <summary>Full path of the project file, "" while it was never saved.</summary>
         [JsonIgnore]
         public string filename { get; set; } = "";
@@ -129,6 +129,16 @@ namespace IsoDesign
         }
 
         #endregion
+
+        /// <summary>
+        /// Marks an open project changed; as IsoBauteil_.SetChanged not before the main window is
+        /// loaded, and not while it is built or read from a file before it joins the open projects.
+        /// </summary>
+        public void SetChanged()
+        {
+            if (Global.projects.ProjectList.Contains(this) && (Global.mw == null || Global.mw.IsLoaded))
+                HasChanged = true;
+        }
 
         public event PropertyChangedEventHandler PropertyChanged;
 

@@ -218,6 +218,7 @@ namespace IsoDesign
                 };
                 isoBauteil.PositionList.Add(isoPosition);
                 Global.projects.CurrentProject.BauteilList.Add(isoBauteil);
+                Global.projects.CurrentProject.SetChanged();
                 // Called after the position is added to the component and the component to the
                 // project. setPosDefaults walks GetParent twice to reach the project's code.
                 setPosDefaults(isoPosition);
@@ -299,6 +300,7 @@ namespace IsoDesign
                     if (mbRes == MessageBoxResult.Yes)
                     {
                         Global.projects.CurrentProject.BauteilList.Remove(Global.projects.CurrentProject.CurrentBauteil);
+                        Global.projects.CurrentProject.SetChanged();
                         CreateNodeImages();
                     }
                 }
@@ -321,6 +323,7 @@ namespace IsoDesign
                     Name = Sprachliste[LangNrDE.Position1],
                 };
                 Global.projects.CurrentProject.CurrentBauteil.PositionList.Add(isoPosition);
+                Global.projects.CurrentProject.SetChanged();
                 setPosDefaults(isoPosition);
                 CreateNodeImages();
             }
@@ -341,6 +344,7 @@ namespace IsoDesign
                 IsoPosition_ isoPosition = new IsoPosition_(Global.projects.CurrentProject.CurrentBauteil.CurrentPosition);
                 isoPosition.Name += String.Format(" ({0})", Sprachliste[LangNrDE.Kopie]);
                 Global.projects.CurrentProject.CurrentBauteil.PositionList.Add(isoPosition);
+                Global.projects.CurrentProject.SetChanged();
                 CreateNodeImages();
             }
             catch (Exception ex)
@@ -369,6 +373,7 @@ namespace IsoDesign
                     if (mbRes == MessageBoxResult.Yes)
                     {
                         Global.projects.CurrentProject.CurrentBauteil.PositionList.Remove(Global.projects.CurrentProject.CurrentBauteil.CurrentPosition);
+                        Global.projects.CurrentProject.SetChanged();
                         CreateNodeImages();
                     }
                 }
@@ -412,6 +417,7 @@ namespace IsoDesign
                         Global.projects.CurrentProject.BauteilList.Remove(currentBauteil);
                         Global.projects.CurrentProject.BauteilList.Insert(index + 1, currentBauteil);
                         Global.projects.CurrentProject.CurrentBauteil = currentBauteil;
+                        Global.projects.CurrentProject.SetChanged();
                     }
                 }
                 else if (item is IsoPosition_)
@@ -423,6 +429,7 @@ namespace IsoDesign
                         Global.projects.CurrentProject.CurrentBauteil.PositionList.Remove(currentPosition);
                         Global.projects.CurrentProject.CurrentBauteil.PositionList.Insert(index + 1, currentPosition);
                         Global.projects.CurrentProject.CurrentBauteil.CurrentPosition = currentPosition;
+                        Global.projects.CurrentProject.SetChanged();
                     }
                 }
                 treeListProject.EndDataUpdate();
@@ -465,6 +472,7 @@ namespace IsoDesign
                         Global.projects.CurrentProject.BauteilList.Remove(currentBauteil);
                         Global.projects.CurrentProject.BauteilList.Insert(index - 1, currentBauteil);
                         Global.projects.CurrentProject.CurrentBauteil = currentBauteil;
+                        Global.projects.CurrentProject.SetChanged();
                     }
                 }
                 else if (item is IsoPosition_)
@@ -476,6 +484,7 @@ namespace IsoDesign
                         Global.projects.CurrentProject.CurrentBauteil.PositionList.Remove(currentPosition);
                         Global.projects.CurrentProject.CurrentBauteil.PositionList.Insert(index - 1, currentPosition);
                         Global.projects.CurrentProject.CurrentBauteil.CurrentPosition = currentPosition;
+                        Global.projects.CurrentProject.SetChanged();
                     }
                 }
                 treeListProject.EndDataUpdate();
