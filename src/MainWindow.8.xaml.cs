@@ -650,6 +650,7 @@ namespace IsoDesign
                 }
                 IsoPosition_ isoPos = Global.projects.CurrentProject.CurrentBauteil.CurrentPosition;
                 setCode();
+                setPosGammaBindings(isoPos);
                 setBinding_CE();
 
                 // Zoomeinstellung pro Position neu starten
