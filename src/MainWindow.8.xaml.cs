@@ -687,6 +687,8 @@ namespace IsoDesign
                 if (isoPos.DaemmungTyp == DampingType.ISOMAXX) ckIsoMaxx.IsChecked = true;
                 if (isoPos.DaemmungTyp == DampingType.ISOPRO120) ckIsoPro120.IsChecked = true;
                 if (isoPos.DaemmungTyp == DampingType.ISOPRO80) ckIsoPro80.IsChecked = true;
+                // The cover is set first: the handler reads it and moves a hidden 30 mm to 35 mm.
+                cbConcreteCover.SelectedIndex = isoPos.BetondeckungIndex;
                 // ckIsoPro is passed as sender no matter which insulation type is checked. The
                 // handler is expected to read the checked states, not the sender.
                 ckIsoTyp_ItemClick(ckIsoPro, null);
@@ -695,7 +697,6 @@ namespace IsoDesign
 
                 cbConcreteDecke.SelectedIndex = isoPos.BetonDecke;
                 cbConreteBalcony.SelectedIndex = isoPos.BetonBalkon;
-                cbConcreteCover.SelectedIndex = isoPos.BetondeckungIndex;
 
                 // 4. Anschlußtyp (Connection Type) definieren
 
