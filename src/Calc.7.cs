@@ -41,8 +41,6 @@ namespace IsoDesign
                 double lk = ly + p.KragarmY2;
                 var top = new List<IsoElementInfo>();
                 Row(top, optimized, true, lx, d, d, ref posNr, ref fill, -d, -d, false, false);
-                // hinged: a clamped wall edge moves the outline's wall line (DoCalc), and the side pieces' wall ends are then no outline nodes
-                foreach (var ele in top.Where(e => e.randTyp == EdgeType.eingespannt)) ele.randTyp = EdgeType.gelenkig;
                 p.LoggiaTopEleList = Keep(p.LoggiaTopEleList, top, force);
                 p.LoggiaLeftEleList = Keep(p.LoggiaLeftEleList, new List<IsoElementInfo> { Piece(-d, ly, ly - 0.4, true), Piece(-d, ly - 0.4, -d, false) }, force);
                 p.LoggiaRightEleList = Keep(p.LoggiaRightEleList, new List<IsoElementInfo> { Piece(lx + d, -d, ly - 0.4, false), Piece(lx + d, ly - 0.4, ly, true) }, force);
