@@ -126,6 +126,10 @@ namespace IsoDesign
                         {
                             ele.endPoint.Y = ele.drawEndPoint.Y + meshTopBorder;
                         }
+                        // The side pieces' wall ends move with the wall line, so that they stay
+                        // outline nodes when a wall element is clamped.
+                        position1.LoggiaLeftEleList.Last().endPoint.Y = position1.LoggiaLeftEleList.Last().drawEndPoint.Y + meshTopBorder;
+                        position1.LoggiaRightEleList[0].startPoint.Y = position1.LoggiaRightEleList[0].drawStartPoint.Y + meshTopBorder;
 
                         polygon.Add(new Point(-dIsoOffset, meshTopBorder - dIsoOffset));
                         polygon.Add(new Point(lx2 + dIsoOffset, meshTopBorder - dIsoOffset));
@@ -574,9 +578,10 @@ namespace IsoDesign
 
                 // Input
                 double FE_Beton = 0.0;
-                // The modulus in N/mm² depends on the concrete class index, from 0 to 3. Any other
-                // index aborts the calculation through the exception.
-                switch (position1.BetonBalkon)
+                // The modulus in N/mm² depends on the concrete class index, from 0 to 3; the balcony
+                // class is read one further (C25/30 first). Any other index aborts the calculation
+                // through the exception.
+                switch (position1.BetonBalkon + 1)
                 {
                     case 0:
                         FE_Beton = 30000.0;
