@@ -103,7 +103,7 @@ namespace IsoDesign.Views
                             
                             
                             
-                            double width = pos.LaengeY3;
+                            double width = pos.LaengeY2;
                             double length = _ele.isoTyp.Get_lengthKurzEle(_ele.querkraftTragstufe) / 1000;
                             
                             vValueFactor = ((width - 0.2) / (width - length / 2)) * 0.4;
