@@ -20,5 +20,11 @@ namespace IsoDesign
             // Rückgabe der möglichen H Mindestdicke
             return Min_hWand[MomentenTragstufe];
         }
+
+        public override double Get_Lbd_ZStab_Decke(int MomentenTragstufe)
+        {
+            // Verankerungslänge Decke aus der eigenen Tabelle, nach Stabdurchmesser
+            return Lbd_ZStab_Decke[D_ZStab[MomentenTragstufe]];
+        }
     }
 }
