@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
+using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Markup;
 using System.Windows.Media;
@@ -68,7 +69,8 @@ namespace DevExpress.Xpf.Bars
     }
 
     /// <summary>A click toggles IsChecked; in a group (GroupIndex above 0) a click checks the item and the other items
-    /// of that group in the same window are unchecked.</summary>
+    /// of that group in the same window are unchecked, except items whose IsChecked is data-bound: their binding sets
+    /// them.</summary>
     public class BarCheckItem : BarItem
     {
         public static readonly DependencyProperty IsCheckedProperty =
@@ -97,7 +99,7 @@ namespace DevExpress.Xpf.Bars
                 var group = new List<BarCheckItem>();
                 Collect(root, group);
                 foreach (var item in group)
-                    if (item != this && item.GroupIndex == GroupIndex) item.IsChecked = false;
+                    if (item != this && item.GroupIndex == GroupIndex && !BindingOperations.IsDataBound(item, IsCheckedProperty)) item.IsChecked = false;
             }
             CheckedChanged?.Invoke(this, new ItemClickEventArgs(this));
         }
