@@ -1,14 +1,17 @@
 // Stand-in for the DevExpress grid and tree list (outside code that can't be had): they keep ItemsSource, the
-// selected row, columns and filter values and raise their events; the grid draws no rows, the tree list shows its
-// nodes in a plain tree view whose selection is its SelectedItem.
+// selected row, columns and filter values and raise their events; the grid shows and edits its rows in a plain data
+// grid, the tree list shows its nodes in a plain tree view; the selection of either is its SelectedItem.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 using System.Windows.Data;
 using System.Windows.Markup;
 using System.Windows.Media;
@@ -112,15 +115,31 @@ namespace DevExpress.Xpf.Grid
         internal static RoutedEvent Register<T>(string name, Type owner) => EventManager.RegisterRoutedEvent(name, RoutingStrategy.Direct, typeof(T), owner);
     }
 
+    /// <summary>A changed AutoFilterValue shows its control's rows anew.</summary>
     public class ColumnBase : FrameworkContentElement
     {
+        public static readonly DependencyProperty HeaderProperty = DependencyProperty.Register(nameof(Header), typeof(object), typeof(ColumnBase));
+
+        object filterValue;
+
         public string FieldName { get; set; }
-        public object Header { get; set; }
+        public object Header { get => GetValue(HeaderProperty); set => SetValue(HeaderProperty, value); }
         public int VisibleIndex { get; set; } = -1;
         public bool Visible { get; set; } = true;
         public bool AllowEditing { get; set; } = true;
-        public object AutoFilterValue { get; set; }
         public ClauseType AutoFilterCriteria { get; set; }
+
+        public object AutoFilterValue
+        {
+            get => filterValue;
+            set { if (Equals(filterValue, value)) return; filterValue = value; Owner?.DataView?.Refresh(); }
+        }
+
+        internal DataControlBase Owner { get; set; }
+
+        internal object Value(object row) => row?.GetType().GetProperty(FieldName)?.GetValue(row);
+
+        internal bool IsCheck(object row) => row?.GetType().GetProperty(FieldName)?.PropertyType is Type type && (type == typeof(bool) || type == typeof(bool?));
     }
 
     public class GridColumn : ColumnBase
@@ -134,14 +153,20 @@ namespace DevExpress.Xpf.Grid
     /// <summary>Columns in order; a column added without a VisibleIndex gets its position.</summary>
     public class ColumnCollection<T> : ObservableCollection<T> where T : ColumnBase
     {
+        readonly DataControlBase owner;
+
+        internal ColumnCollection(DataControlBase owner) { this.owner = owner; }
+
         protected override void InsertItem(int index, T item)
         {
             if (item.VisibleIndex < 0) item.VisibleIndex = index;
+            item.Owner = owner;
             base.InsertItem(index, item);
         }
     }
 
-    /// <summary>Rows are the items of ItemsSource; a row handle is an item's index.</summary>
+    /// <summary>Rows are the items of ItemsSource; a row handle is an item's index. A new ItemsSource gets a column for
+    /// each field of its rows that no column shows yet where AutoGenerateColumns is not None.</summary>
     public abstract class DataControlBase : Control
     {
         public static readonly RoutedEvent SelectedItemChangedEvent = GridEvents.Register<SelectedItemChangedEventHandler>("SelectedItemChanged", typeof(DataControlBase));
@@ -197,10 +222,23 @@ namespace DevExpress.Xpf.Grid
             if (updates > 0 && --updates == 0) DataView?.Refresh();
         }
 
-        void OnItemsSourceChanged(DependencyPropertyChangedEventArgs e)
+        internal virtual void OnItemsSourceChanged(DependencyPropertyChangedEventArgs e)
         {
+            if (AutoGenerateColumns != AutoGenerateColumnsMode.None) GenerateColumns();
             DataView?.Refresh();
             RaiseEvent(new ItemsSourceChangedEventArgs(ItemsSourceChangedEvent, e.OldValue, e.NewValue));
+        }
+
+        internal abstract void GenerateColumns();
+
+        /// <summary>A generated column of a read-only field allows no editing.</summary>
+        internal void Generate<T>(ColumnCollection<T> columns) where T : ColumnBase, new()
+        {
+            object row = Rows.FirstOrDefault();
+            if (row == null) return;
+            foreach (PropertyDescriptor field in TypeDescriptor.GetProperties(row))
+                if (field.IsBrowsable && !columns.Any(c => c.FieldName == field.Name))
+                    columns.Add(new T { FieldName = field.Name, AllowEditing = !field.IsReadOnly });
         }
 
         void OnSelectedItemChanged(DependencyPropertyChangedEventArgs e)
@@ -213,14 +251,106 @@ namespace DevExpress.Xpf.Grid
         internal virtual void ShowSelection() { }
     }
 
+    /// <summary>Rows are shown in a data grid: a column per visible GridColumn in VisibleIndex order, headed by its Header
+    /// (else its FieldName), a check box for a bool field, else the text that CustomColumnDisplayText gives; read-only
+    /// where the column or the view allows no editing. Only rows equal to each column's AutoFilterValue (criteria Equals;
+    /// null: no filter) are shown. An edit raises the view's ShowingEditor first (Cancel stops it), and CellValueChanged
+    /// once a changed value is in the row. A new ItemsSource focuses its first shown row.</summary>
     [ContentProperty("Columns")]
     public class GridControl : DataControlBase
     {
         public static readonly RoutedEvent CustomColumnDisplayTextEvent = GridEvents.Register<CustomColumnDisplayTextEventHandler>("CustomColumnDisplayText", typeof(GridControl));
 
+        readonly DataGrid table = new DataGrid { AutoGenerateColumns = false, CanUserAddRows = false, CanUserDeleteRows = false, SelectionMode = DataGridSelectionMode.Single };
+        readonly Dictionary<DataGridColumn, GridColumn> shown = new Dictionary<DataGridColumn, GridColumn>();
         TableView view;
+        bool syncing;
+        object before;
 
-        public ColumnCollection<GridColumn> Columns { get; } = new ColumnCollection<GridColumn>();
+        public GridControl()
+        {
+            Columns = new ColumnCollection<GridColumn>(this);
+            AddVisualChild(table);
+            table.SelectionChanged += (s, e) => { if (!syncing && table.SelectedItem != null) SelectedItem = table.SelectedItem; };
+            table.BeginningEdit += (s, e) =>
+            {
+                var showing = new ShowingEditorEventArgs(DataViewBase.ShowingEditorEvent, e.Row.Item, shown[e.Column]);
+                view.RaiseEvent(showing);
+                e.Cancel = showing.Cancel;
+                before = shown[e.Column].Value(e.Row.Item);
+            };
+            table.CellEditEnding += (s, e) =>
+            {
+                if (e.EditAction != DataGridEditAction.Commit) return;
+                object row = e.Row.Item, old = before;
+                var column = shown[e.Column];
+                // the cell writes its value to the row after this event
+                Dispatcher.InvokeAsync(() =>
+                {
+                    object value = column.Value(row);
+                    if (!Equals(value, old)) view.RaiseEvent(new CellValueChangedEventArgs(DataViewBase.CellValueChangedEvent, row, column, value, old));
+                });
+            };
+        }
+
+        protected override int VisualChildrenCount => 1;
+
+        protected override Visual GetVisualChild(int index) => table;
+
+        protected override Size MeasureOverride(Size constraint) { table.Measure(constraint); return table.DesiredSize; }
+
+        protected override Size ArrangeOverride(Size arrangeBounds) { table.Arrange(new Rect(arrangeBounds)); return arrangeBounds; }
+
+        internal override void OnItemsSourceChanged(DependencyPropertyChangedEventArgs e)
+        {
+            SelectedItem = null;
+            base.OnItemsSourceChanged(e);
+            SelectedItem = table.Items.Cast<object>().FirstOrDefault();
+        }
+
+        internal override void GenerateColumns() => Generate(Columns);
+
+        /// <summary>A row in edit is first committed to its item.</summary>
+        internal void ShowRows()
+        {
+            if (Updating) return;
+            syncing = true;
+            table.CommitEdit(DataGridEditingUnit.Row, true);
+            table.Columns.Clear();
+            shown.Clear();
+            object first = Rows.FirstOrDefault();
+            foreach (var column in Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex)) table.Columns.Add(Show(column, first));
+            table.ItemsSource = Rows.Where(row => Columns.All(c => c.AutoFilterValue == null || c.AutoFilterCriteria != ClauseType.Equals || Equals(c.Value(row), c.AutoFilterValue))).ToList();
+            syncing = false;
+            ShowSelection();
+        }
+
+        DataGridColumn Show(GridColumn column, object first)
+        {
+            bool edit = column.AllowEditing && view.AllowEditing;
+            var cells = column.IsCheck(first) ? new DataGridCheckBoxColumn() : (DataGridBoundColumn)new TextCells(this, column);
+            cells.Binding = new Binding(column.FieldName) { Mode = edit ? BindingMode.TwoWay : BindingMode.OneWay, ConverterCulture = CultureInfo.CurrentCulture };
+            cells.IsReadOnly = !edit;
+            BindingOperations.SetBinding(cells, DataGridColumn.HeaderProperty, new Binding(nameof(ColumnBase.Header)) { Source = column, TargetNullValue = column.FieldName });
+            shown[cells] = column;
+            return cells;
+        }
+
+        internal string DisplayText(GridColumn column, object value)
+        {
+            var e = new CustomColumnDisplayTextEventArgs(CustomColumnDisplayTextEvent, column, value, Convert.ToString(value, CultureInfo.CurrentCulture));
+            RaiseEvent(e);
+            return e.DisplayText;
+        }
+
+        internal override void ShowSelection()
+        {
+            syncing = true;
+            table.SelectedItem = table.Items.Contains(SelectedItem) ? SelectedItem : null;
+            syncing = false;
+        }
+
+        public ColumnCollection<GridColumn> Columns { get; }
 
         public TableView View
         {
@@ -237,8 +367,29 @@ namespace DevExpress.Xpf.Grid
         }
     }
 
-    /// <summary>Every node is shown expanded, captioned by the first column's field. When the selected row leaves the
-    /// tree (outside a data update), the row now at its place is selected.</summary>
+    /// <summary>Cells that show the grid's display text of their value and edit the value itself.</summary>
+    class TextCells : DataGridTextColumn, IValueConverter
+    {
+        readonly GridControl grid;
+        readonly GridColumn column;
+
+        internal TextCells(GridControl grid, GridColumn column) { this.grid = grid; this.column = column; }
+
+        protected override FrameworkElement GenerateElement(DataGridCell cell, object dataItem)
+        {
+            var text = (TextBlock)base.GenerateElement(cell, dataItem);
+            text.SetBinding(TextBlock.TextProperty, new Binding(column.FieldName) { Converter = this, Mode = BindingMode.OneWay });
+            return text;
+        }
+
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture) => grid.DisplayText(column, value);
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) => throw new NotSupportedException();
+    }
+
+    /// <summary>Every node is shown expanded with a cell per visible column in VisibleIndex order, aligned over the nodes:
+    /// a check box for a bool field (editable where the column and the view allow editing), else its text. When the
+    /// selected row leaves the tree (outside a data update), the row now at its place is selected.</summary>
     [ContentProperty("Columns")]
     public class TreeListControl : DataControlBase
     {
@@ -249,6 +400,8 @@ namespace DevExpress.Xpf.Grid
 
         public TreeListControl()
         {
+            Columns = new ColumnCollection<TreeListColumn>(this);
+            System.Windows.Controls.Grid.SetIsSharedSizeScope(tree, true);
             AddVisualChild(tree);
             tree.SelectedItemChanged += (s, e) => { if (!syncing && e.NewValue is TreeViewItem item) SelectedItem = item.Tag; };
         }
@@ -279,11 +432,28 @@ namespace DevExpress.Xpf.Grid
         TreeViewItem Show(TreeListNode node)
         {
             var item = new TreeViewItem { Tag = node.Content, IsExpanded = true };
-            if (Columns.Count > 0) item.SetBinding(HeaderedItemsControl.HeaderProperty, new Binding(Columns[0].FieldName) { Source = node.Content });
+            if (Columns.Count > 0) item.Header = Cells(node.Content);
             else item.Header = node.Content;
             shown.Add(item);
             foreach (var child in node.Nodes) item.Items.Add(Show(child));
             return item;
+        }
+
+        System.Windows.Controls.Grid Cells(object row)
+        {
+            var cells = new System.Windows.Controls.Grid();
+            foreach (var column in Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
+            {
+                bool edit = column.AllowEditing && view.AllowEditing;
+                var cell = column.IsCheck(row) ? new CheckBox { IsEnabled = edit } : (FrameworkElement)new TextBlock();
+                cell.SetBinding(cell is CheckBox ? ToggleButton.IsCheckedProperty : TextBlock.TextProperty, new Binding(column.FieldName)
+                    { Source = row, Mode = cell is CheckBox && edit ? BindingMode.TwoWay : BindingMode.OneWay, ConverterCulture = CultureInfo.CurrentCulture });
+                cell.Margin = new Thickness(0, 0, 8, 0);
+                System.Windows.Controls.Grid.SetColumn(cell, cells.ColumnDefinitions.Count);
+                cells.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto, SharedSizeGroup = "c" + cells.ColumnDefinitions.Count });
+                cells.Children.Add(cell);
+            }
+            return cells;
         }
 
         internal override void ShowSelection()
@@ -295,7 +465,7 @@ namespace DevExpress.Xpf.Grid
             syncing = false;
         }
 
-        public ColumnCollection<TreeListColumn> Columns { get; } = new ColumnCollection<TreeListColumn>();
+        public ColumnCollection<TreeListColumn> Columns { get; }
 
         public TreeListView View
         {
@@ -304,6 +474,8 @@ namespace DevExpress.Xpf.Grid
         }
 
         internal override DataViewBase DataView => view;
+
+        internal override void GenerateColumns() => Generate(Columns);
     }
 
     public class DataViewBase : FrameworkContentElement
@@ -340,6 +512,7 @@ namespace DevExpress.Xpf.Grid
 
     public class TableView : DataViewBase
     {
+        internal override void Refresh() => (DataControl as GridControl)?.ShowRows();
     }
 
     public interface IChildNodesSelector
