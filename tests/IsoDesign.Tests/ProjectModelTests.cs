@@ -6,7 +6,7 @@ namespace IsoDesign.Tests
     public class ProjectModelTests
     {
         [Fact]
-        public void DeletingTheCurrentComponentMakesAComponentStillInTheProjectCurrent()
+        public void TheCurrentComponentIsOneStillInTheProject()
         {
             var project = new IsoProject_();
             var first = new IsoBauteil_();
@@ -15,26 +15,14 @@ namespace IsoDesign.Tests
             project.BauteilList.Add(second);
             project.CurrentBauteil = second;
 
-            project.BauteilList.Remove(second);
-
-            Assert.Same(first, project.CurrentBauteil);
-        }
-
-        [Fact]
-        public void AMovedComponentStaysCurrent()
-        {
-            var project = new IsoProject_();
-            var first = new IsoBauteil_();
-            var second = new IsoBauteil_();
-            project.BauteilList.Add(first);
-            project.BauteilList.Add(second);
-            project.CurrentBauteil = second;
-
-            // moveUp: removed and inserted one place higher
+            // moveUp: removed and inserted one place higher, it stays current
             project.BauteilList.Remove(second);
             project.BauteilList.Insert(0, second);
-
             Assert.Same(second, project.CurrentBauteil);
+
+            // deleted, a component still in the list becomes current
+            project.BauteilList.Remove(second);
+            Assert.Same(first, project.CurrentBauteil);
         }
     }
 }
