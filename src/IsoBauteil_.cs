@@ -43,9 +43,7 @@ namespace IsoDesign
         /// </summary>
         public void SetChanged()
         {
-            var prj = GetParent();
-            if (prj != null && (Global.mw == null || Global.mw.IsLoaded))
-                prj.HasChanged = true;
+            GetParent()?.SetChanged();
         }
 
         public event PropertyChangedEventHandler PropertyChanged;

@@ -131,8 +131,9 @@ namespace IsoDesign
         #endregion
 
         /// <summary>
-        /// Marks an open project changed; as IsoBauteil_.SetChanged not before the main window is
-        /// loaded, and not while it is built or read from a file before it joins the open projects.
+        /// Marks an open project changed; not before the main window is loaded, so the names the start
+        /// gives its default project leave it unchanged, and not while it is built or read from a file
+        /// before it joins the open projects.
         /// </summary>
         public void SetChanged()
         {
