@@ -14,8 +14,8 @@ namespace IsoDesign.Tests
             new Parts { bauteil = "Haus A", anzBauteil = "2", position = "Pos 1", anzPos = "3", Name = "IPQ 10", sonderNummer = "S1", brand = "F120", anzahl = 6, kurzElement = true },
         };
 
-        // The English texts, split as Translation.TranslationChanged splits them on Windows.
-        private static readonly List<string> texts = new List<string>(Properties.Resources.en.Split(new[] { "\r\n" }, System.StringSplitOptions.RemoveEmptyEntries));
+        // The English texts, as the program's language list holds them.
+        private static readonly List<string> texts = new List<string>(LanguageTextsTests.Lines(Properties.Resources.en));
 
         private static ExcelWorksheet WriteAndRead(bool posWise, string file)
         {

@@ -6,7 +6,7 @@ namespace IsoDesign.Tests
     public class LanguageTextsTests
     {
         // Split as Translation.TranslationChanged splits a language resource on Windows.
-        static string[] Lines(string text) => text.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+        internal static string[] Lines(string text) => text.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
 
         [Fact]
         public void GermanAndEnglishHoldEveryIndexAndTheirPlaceholders()
