@@ -373,7 +373,7 @@ namespace IsoDesign
                                     // used as the perpendicular offset of the support line.
                                     // Segments longer than 0.15 are taken as ordinary edges and
                                     // give no offset.
-                                    double isoAbstand = -Math.Abs((new PolygonHelper()).distance(polygon[polygon.Count - 1], polygon[polygon.Count - 2]));
+                                    double isoAbstand = polygon.Count > 1 ? -Math.Abs((new PolygonHelper()).distance(polygon[polygon.Count - 1], polygon[polygon.Count - 2])) : 0;
                                     if (isoAbstand < -0.15) isoAbstand = 0;
                                     if (startHasAuflager)
                                     {
@@ -718,7 +718,7 @@ namespace IsoDesign
                             if (node >= 4) { polyTest.Points.Add(new Point(x4, y4)); }
                             Point middlePoint = MT.FindCentroid(polyTest);
                             double factorX = (position1.hBalkon - position1.hVoute * middlePoint.Y / position1.LaengeY1) / position1.hBalkon;                            
-                            system1.AddLoad(1, SharpFELib.LoadType.Load2D, eleNum, eleNum, 0, 0, -factorX, 0, 0, 0);
+                            system1.AddLoad(1, SharpFELib.LoadType.Load2D, eleNum, eleNum, 0, 0, -factorX * dBalkonBelast / 1000 / (position1.hBalkon * 0.025), 0, 0, 0);
                         }
                     }
                 }
