@@ -384,6 +384,7 @@ namespace IsoDesign
             }
             catch (Exception e)
             {
+                throw;
             }
         }
 
@@ -490,6 +491,7 @@ namespace IsoDesign
             }
             catch (Exception e)
             {
+                throw;
             }
         }
 
