@@ -248,11 +248,11 @@ namespace IsoDesign
                             IsoElementInfo ele = vertList[vertList.Count - 1];
                             ele.length = ele.length + rest;
                             ele.drawLength = ele.drawLength + rest;
-                            // Going upward the free end of a piece is the start point side, so the
-                            // merged rest moves startPoint here, while the top-down branch moves
-                            // endPoint.
-                            ele.startPoint.Y = ele.startPoint.Y - rest;
-                            ele.drawStartPoint.Y = ele.drawStartPoint.Y - rest;
+                            // Going upward the free end of a piece is the end point side at the
+                            // lower Y, so the merged rest moves endPoint up here, while the
+                            // top-down branch moves endPoint down.
+                            ele.endPoint.Y = ele.endPoint.Y - rest;
+                            ele.drawEndPoint.Y = ele.drawEndPoint.Y - rest;
                         }
                     }
                     startY -= rest;
