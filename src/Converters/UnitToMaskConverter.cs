@@ -35,7 +35,7 @@ namespace IsoDesign.Converters
                         throw new IndexOutOfRangeException();
                 }
             }
-            else if (value.Equals(true))
+            else if (true.Equals(value))
             {
                 return parameter;
             }

@@ -28,7 +28,7 @@ namespace IsoDesign.Converters
                         throw new IndexOutOfRangeException();
                 }
             }
-            else if (value.Equals(true))
+            else if (true.Equals(value))
             {
                 // A value equal to true returns the parameter as the mask.
                 return parameter;
