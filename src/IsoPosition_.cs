@@ -927,6 +927,7 @@ namespace IsoDesign
         RaisePropertyChanged("versatz_",false,true);
         RaisePropertyChanged("hDecke_",false,true); 
         RaisePropertyChanged("hWand_",false,true);
+        RaisePropertyChanged("hWDVS_",false,true);
         RaisePropertyChanged("ColDistanceX_",false,true);
         RaisePropertyChanged("ColDistanceY_",false,true);
         RaisePropertyChanged("MeshSizeBasic_",false,true);
