@@ -344,7 +344,10 @@ namespace IsoDesign
                     BitmapEncoder enc = new PngBitmapEncoder();
                     enc.Frames.Add(BitmapFrame.Create(bti));
                     enc.Save(outStream);
-                    bitmap = System.Drawing.Image.FromStream(outStream, true);
+                    using (System.Drawing.Image streamImage = System.Drawing.Image.FromStream(outStream, true))
+                    {
+                        bitmap = new System.Drawing.Bitmap(streamImage);
+                    }
                 }
 
                 return bitmap;

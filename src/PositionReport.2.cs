@@ -578,7 +578,10 @@ namespace IsoDesign
                     encoder.Save(stream);
                     // The PNG round trip converts the WPF bitmap into a System.Drawing image for
                     // the report.
-                    image = Image.FromStream(stream, true);
+                    using (Image streamImage = Image.FromStream(stream, true))
+                    {
+                        image = new Bitmap(streamImage);
+                    }
                 }
 
                 // Restore previously saved layout
