@@ -557,9 +557,9 @@ namespace IsoDesign
                     if (project.HasChanged == true)
                     {
                         // The backup sits next to the project file, e.g. "a.iso" becomes
-                        // "a(backup).iso". Every ".iso" in the path is replaced, and the original
-                        // file is left untouched.
-                        string BackupName = project.filename.Replace(".iso", "(backup).iso");
+                        // "a(backup).iso". Every ".iso" in the path, in any letter case, is
+                        // replaced, and the original file is left untouched.
+                        string BackupName = System.Text.RegularExpressions.Regex.Replace(project.filename, @"\.iso", "(backup).iso", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                         // After a successful backup, the recent-files list is refreshed with the
                         // project's own file name, not the backup name.
                         if (IsoProject_.SaveProjectFile(project, BackupName))
