@@ -23,13 +23,14 @@ namespace IsoDesign
         /// Marks overlapping support elements in the plan view and elements that leave the balcony
         /// outline, and sets KollisionGrundriss to the message text. It is skipped while a result
         /// is available, so an existing result keeps its colouring and message. Any exception is
-        /// swallowed and leaves whatever state was set so far.
+        /// swallowed and records the collision message, so printing stays blocked.
         /// </summary>
         private void TestKollision()
         {
+            IsoPosition_ Position_ = null;
             try
             {
-                IsoPosition_ Position_ = Global.projects.CurrentProject.CurrentBauteil.CurrentPosition;
+                Position_ = Global.projects.CurrentProject.CurrentBauteil.CurrentPosition;
 
                 if (Position_.ResultAvailable == true)
                     return;
@@ -178,6 +179,10 @@ namespace IsoDesign
             }
             catch
             {
+                if (Position_ != null)
+                {
+                    Position_.inputFehler.KollisionGrundriss = Sprachliste[348];
+                }
             }
         }
 
@@ -408,8 +413,7 @@ namespace IsoDesign
                 // An edge toggles the parity only when its ends lie on opposite sides of the test
                 // point's Y. A degenerate edge whose two ends are the same point is excluded.
                 bool notOnBoundry = ((aktPointXi != aktPointXj) || (aktPointYi != aktPointYj)) &&
-                (((aktPointYi > aktTestPntY) != (aktPointYj >= aktTestPntY)) ||
-                ((aktPointYi >= aktTestPntY) != (aktPointYj > aktTestPntY)));
+                ((aktPointYi > aktTestPntY) != (aktPointYj > aktTestPntY));
 
                 // When the edge is horizontal the divisor is zero and the result is infinity or
                 // NaN. Such an edge never passes notOnBoundry's straddle test as a crossing, so
@@ -1079,7 +1083,7 @@ namespace IsoDesign
                 sendMail.lbCompanyPhone.Label = Sprachliste[98];
                 sendMail.lbCompanyMail.Label = Sprachliste[99];
                 sendMail.lbComment.Label = Sprachliste[92];
-                sendMail.Visibility = Visibility.Visible;
+                sendMail.Visibility = Visibility.Hidden;
                 sendMail.ShowDialog();
             }
             catch (Exception ex)

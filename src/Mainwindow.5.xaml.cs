@@ -65,7 +65,7 @@ namespace IsoDesign
                 sendMail.lbCompanyMail.Label = Sprachliste[99];
                 sendMail.lbComment.Label = Sprachliste[92];
 
-                sendMail.Visibility = Visibility.Visible;
+                sendMail.Visibility = Visibility.Hidden;
                 sendMail.ShowDialog();
             }
             catch (Exception)
