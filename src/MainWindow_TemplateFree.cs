@@ -718,6 +718,10 @@ namespace IsoDesign
 
             currentBauteilPosition.FreeEdgeList.RemoveAt(index);
             currentBauteilPosition.FreeEdgeNodes.RemoveAt(index);
+            if (index == 0)
+            {
+                prevIndex = currentBauteilPosition.FreeEdgeList.Count - 1;
+            }
 
             // IDs are renumbered before FillEdge, because edges and nodes are addressed by their
             // position in the lists.
