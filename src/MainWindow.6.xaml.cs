@@ -433,13 +433,13 @@ namespace IsoDesign
 
                                         // Überprüfen, ob Eintrag schon vorhanden ist
                                         int n = pl.Count;
-                                        // Per-position merge key: component, position, designation
-                                        // and special number. The flag makes only the first match
+                                        // Per-position merge key: component, position, designation,
+                                        // special number and counting unit. The flag makes only the first match
                                         // absorb the quantity.
                                         for (int i = 0; i < n; i++)
                                         {
                                             // Vorhandenen Eintrag hochzählen
-                                            if (bt.Name == pl[i].bauteil && pos.Name == pl[i].position && pl[i].Name == eli.bezeichnung && pl[i].sonderNummer == eli.sonderNr && !bAlreadyExits)
+                                            if (bt.Name == pl[i].bauteil && pos.Name == pl[i].position && pl[i].Name == eli.bezeichnung && pl[i].sonderNummer == eli.sonderNr && !bAlreadyExits && pl[i].kurzElement == p.kurzElement)
                                             {
                                                 bAlreadyExits = true;
                                                 pl[i].anzahl = pl[i].anzahl + p.anzahl;
@@ -509,7 +509,7 @@ namespace IsoDesign
                                         for (int i = 0; i < n; i++)
                                         {
                                             // Vorhandenen Eintrag hochzählen
-                                            if (wi[i].Name == eli.bezeichnung && wi[i].sonderNummer == eli.sonderNr && !bAlreadyExits && wi[i].brand == p.brand && wi[i].fertigteil == p.fertigteil)
+                                            if (wi[i].Name == eli.bezeichnung && wi[i].sonderNummer == eli.sonderNr && !bAlreadyExits && wi[i].brand == p.brand && wi[i].fertigteil == p.fertigteil && wi[i].addWforVar == p.addWforVar && wi[i].kurzElement == p.kurzElement)
                                             {
                                                 bAlreadyExits = true;
                                                 wi[i].anzahl = wi[i].anzahl + p.anzahl;

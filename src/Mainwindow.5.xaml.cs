@@ -132,15 +132,15 @@ namespace IsoDesign
                 CreateOrderPartList(partList, posWise);
 
                 // The mail is built by hand as a mailto URI. Line breaks become %0D%0A and spaces
-                // %20, but other reserved characters such as & or # in names are not escaped.
+                // %20; the project and company names are escaped in full.
                 string vertriebMail = "vertrieb@vendor.example";
                 string subject = Sprachliste[11];
                 string body = "";
-                body += project.Name + "%0D%0A";
+                body += Uri.EscapeDataString(project.Name ?? "") + "%0D%0A";
                 body += stringRequest(partList, posWise).ToString();
                 if (Global.options.CompanyName != "")
                 {
-                    body += "%0D%0A" + Sprachliste[93] + ": " + Global.options.CompanyName;
+                    body += "%0D%0A" + Sprachliste[93] + ": " + Uri.EscapeDataString(Global.options.CompanyName ?? "");
                 }
                 if (Global.options.Ansprechpartner != "")
                 {
@@ -208,9 +208,9 @@ namespace IsoDesign
                                         }
 
                                         // A short element at a free edge is counted in pieces, one
-                                        // per position instance, instead of by length. Merging can
-                                        // add it to an entry with the same designation that is
-                                        // counted by length.
+                                        // per position instance, instead of by length. Merging
+                                        // keeps it apart from an entry with the same designation
+                                        // that is counted by length.
                                         if (isoEleInfo.isKurzEle && isoEleInfo.randTyp == EdgeType.gelenkig)
                                         {
                                             part.anzahl = pos.AnzPos * bauteil.AnzBauteil;
@@ -235,10 +235,10 @@ namespace IsoDesign
                                         for (Int32 i = 0; i < count; i++)
                                         {
                                             // Position-wise merge key: component, position,
-                                            // designation and special number. Fire class and
+                                            // designation, special number and counting unit. Fire class and
                                             // precast flag are not part of the key, unlike the
                                             // total list below.
-                                            if (bauteil.Name == partList[i].bauteil && pos.Name == partList[i].position && partList[i].Name == isoEleInfo.bezeichnung && partList[i].sonderNummer == isoEleInfo.sonderNr && partFound == false)
+                                            if (bauteil.Name == partList[i].bauteil && pos.Name == partList[i].position && partList[i].Name == isoEleInfo.bezeichnung && partList[i].sonderNummer == isoEleInfo.sonderNr && partFound == false && partList[i].kurzElement == part.kurzElement)
                                             {
                                                 partFound = true;
                                                 partList[i].anzahl = partList[i].anzahl + part.anzahl;
@@ -309,11 +309,11 @@ namespace IsoDesign
                                         for (Int32 i = 0; i < count; i++)
                                         {
                                             // Total list merge key: designation, special number,
-                                            // fire class and precast flag, across all components
+                                            // fire class, precast flag, wall-height suffix and counting unit, across all components
                                             // and positions. The first entry keeps its own
                                             // component, position and counts, which the total
                                             // output does not print.
-                                            if (partList[i].Name == isoEleInfo.bezeichnung && partList[i].sonderNummer == isoEleInfo.sonderNr && partFound == false && partList[i].brand == part.brand && partList[i].fertigteil == part.fertigteil)
+                                            if (partList[i].Name == isoEleInfo.bezeichnung && partList[i].sonderNummer == isoEleInfo.sonderNr && partFound == false && partList[i].brand == part.brand && partList[i].fertigteil == part.fertigteil && partList[i].addWforVar == part.addWforVar && partList[i].kurzElement == part.kurzElement)
                                             {
                                                 partFound = true;
                                                 partList[i].anzahl = partList[i].anzahl + part.anzahl;
