@@ -247,6 +247,7 @@ public class OrderReport : XtraReport
 
                 if (sumUp)
                 {
+                    top = lbPartList.TopF + 60;
                     if (posWise)
                     {
                         // When both lists are shown, a caption and a separator line at the top of
