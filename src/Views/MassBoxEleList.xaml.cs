@@ -31,6 +31,7 @@ namespace IsoDesign.Views
         private void TextEdit_EditValueChanged(object sender, EditValueChangedEventArgs e)
         {
             IsoPosition_ currentPos = Global.projects.CurrentProject.CurrentBauteil.CurrentPosition;
+            if (e.NewValue == null) { return; }
             // On the first change there is no stored previous length, so the new value is taken as
             // the baseline and the edit is treated as no change.
             if (oldValue == 0)
