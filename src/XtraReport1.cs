@@ -51,7 +51,8 @@ namespace IsoDesign
                     encoder.Save(outStream);
                     // The PNG round trip turns the WPF bitmap into a System.Drawing.Image, which
                     // is the type XRPictureBox accepts.
-                    image = System.Drawing.Image.FromStream(outStream, true);
+                    using (var streamImage = System.Drawing.Image.FromStream(outStream, true))
+                        image = new System.Drawing.Bitmap(streamImage);
                 }
 
                 surface.LayoutTransform = transform;
@@ -224,10 +225,11 @@ namespace IsoDesign
 
         private void m_g_Grafik_BeforePrint(object sender, PrintEventArgs e)
         {
-            // This handler and the two below have no try/catch. An exception from a null image
-            // therefore reaches the report engine instead of being ignored.
+            // This handler and the two below have no try/catch, so they return early when no
+            // image was rendered.
             var xr = sender as XRPictureBox;
             System.Drawing.Image image = GetBitmap(Global.mw.m_g_Print);
+            if (image == null) return;
 
             xr.Sizing = ImageSizeMode.StretchImage;
             xr.Width = 1592;
@@ -241,6 +243,7 @@ namespace IsoDesign
         {
             var xr = sender as XRPictureBox;
             System.Drawing.Image image = GetBitmap(Global.mw.m_q_Print);
+            if (image == null) return;
 
             xr.Sizing = ImageSizeMode.StretchImage;
             xr.Width = 1592;
@@ -254,6 +257,7 @@ namespace IsoDesign
         {
             var xr = sender as XRPictureBox;
             System.Drawing.Image image = GetBitmap(Global.mw.m_gzt_Print);
+            if (image == null) return;
 
             xr.Sizing = ImageSizeMode.StretchImage;
             xr.Width = 1592;
