@@ -50,9 +50,9 @@ namespace IsoDesign
                         {
                             y1 = y1 + ele.bearingNodeOffsetKurzauflager[0].Y;
                             y2 = y2 + ele.bearingNodeOffsetKurzauflager[2].Y;
-                            // After the shift l is only the vertical distance, so the direction
-                            // below stays a unit vector only for an element running along Y.
-                            l = Math.Abs(y2 - y1);
+                            // After the shift l is the distance between the shifted ends, so the
+                            // direction below stays a unit vector.
+                            l = Math.Sqrt((x2 - x1) * (x2 - x1) + (y2 - y1) * (y2 - y1));
                         }
                     }
                 }
@@ -312,9 +312,11 @@ namespace IsoDesign
                             PolBewInnen.HorizontalAlignment = HorizontalAlignment.Left;
                             PolBewInnen.VerticalAlignment = VerticalAlignment.Center;
 
-                            // Unlike the copy for the other zone, this copy gets no
+                            // Like the copy for the other zone, this copy gets the
                             // Canvas.Left/Top offset.
                             canvas.Children.Add(PolBewInnen);
+                            Canvas.SetLeft(PolBewInnen, offsetLeft);
+                            Canvas.SetTop(PolBewInnen, offsetTop);
                         }
                     }
                     catch { }
