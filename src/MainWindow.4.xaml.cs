@@ -773,7 +773,7 @@ namespace IsoDesign
             }
             catch (Exception ex)
             {
-
+                cancel = true;
             }
         }
 
