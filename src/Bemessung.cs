@@ -423,22 +423,21 @@ namespace IsoDesign
                     anzahlQtAlt = isoTypAlt.Count_qt();
                 }
             }
-            Iso_Tragstufe[,] array = new Iso_Tragstufe[anzahlMt + anzahlMtCE, anzahlQt + anzahlQtKurz + anzahlQtAlt];
+            Iso_Tragstufe[,] tragstufen = new Iso_Tragstufe[anzahlMt + anzahlMtCE, anzahlQt + anzahlQtKurz + anzahlQtAlt];
             // Filler edges get a single zero-utilisation class that is always valid and selected.
             if (ele.randTyp == EdgeType.filler)
             {
-                array[0, 0] = new Iso_Tragstufe();
-                ele.tragstufenList.Add(array[0, 0]);
-                array[0, 0].Bezeichnung = ele.isoTyp.Get_MomentenTragstufe(0);
-                Iso_Tragstufe tragstufe = array[0, 0];
-                tragstufe.Bezeichnung += " h" + IsoTyp.Elementhoehe[hIndex];
-                array[0, 0].eta_M = 0.0;
-                array[0, 0].eta_Vplus = 0.0;
-                array[0, 0].eta_Vminus = 0.0;
-                array[0, 0].isVZE = ele.isoTyp.isVZE(0, 0, hIndex);
-                array[0, 0].valid = true;
-                SetForeignE(position, array[0, 0]);
-                ele.bezeichnung = array[0, 0].Bezeichnung;
+                tragstufen[0, 0] = new Iso_Tragstufe();
+                ele.tragstufenList.Add(tragstufen[0, 0]);
+                tragstufen[0, 0].Bezeichnung = ele.isoTyp.Get_MomentenTragstufe(0);
+                tragstufen[0, 0].Bezeichnung += " h" + IsoTyp.Elementhoehe[hIndex];
+                tragstufen[0, 0].eta_M = 0.0;
+                tragstufen[0, 0].eta_Vplus = 0.0;
+                tragstufen[0, 0].eta_Vminus = 0.0;
+                tragstufen[0, 0].isVZE = ele.isoTyp.isVZE(0, 0, hIndex);
+                tragstufen[0, 0].valid = true;
+                SetForeignE(position, tragstufen[0, 0]);
+                ele.bezeichnung = tragstufen[0, 0].Bezeichnung;
                 ele.selected = ele.tragstufenList.Count;
                 ele.momentenTragstufe = 0;
                 ele.querkraftTragstufe = 0;
@@ -459,20 +458,20 @@ namespace IsoDesign
                     {
                         for (int i = 0; i < anzahlMt; i++)
                         {
-                            FillQuerkraftTragstufenList(array, ele, isoTypStandard, 0, i, 0, anzahlQt, ref gewaehlt, ref gewaehltVZE);
+                            FillQuerkraftTragstufenList(tragstufen, ele, isoTypStandard, 0, i, 0, anzahlQt, ref gewaehlt, ref gewaehltVZE);
                         }
                         for (int j = anzahlMt; j < anzahlMtCE + anzahlMt; j++)
                         {
                             // CE rows start at index anzahlMt, so ma offsets the VZE lookup to the
                             // CE type's own row numbering.
-                            FillQuerkraftTragstufenList(array, ele, ele.isoTyp, anzahlMt, j, 0, anzahlQtCE, ref gewaehlt, ref gewaehltVZE);
+                            FillQuerkraftTragstufenList(tragstufen, ele, ele.isoTyp, anzahlMt, j, 0, anzahlQtCE, ref gewaehlt, ref gewaehltVZE);
                         }
                     }
                     else
                     {
                         for (int k = 0; k < anzahlMt; k++)
                         {
-                            FillQuerkraftTragstufenList(array, ele, ele.isoTyp, 0, k, 0, anzahlQt, ref gewaehlt, ref gewaehltVZE);
+                            FillQuerkraftTragstufenList(tragstufen, ele, ele.isoTyp, 0, k, 0, anzahlQt, ref gewaehlt, ref gewaehltVZE);
                         }
                     }
                 }
@@ -480,11 +479,11 @@ namespace IsoDesign
                 {
                     for (int l = 0; l < anzahlMt; l++)
                     {
-                        FillQuerkraftTragstufenList(array, ele, ele.isoTyp, 0, l, 0, anzahlQt, ref gewaehlt, ref gewaehltVZE);
+                        FillQuerkraftTragstufenList(tragstufen, ele, ele.isoTyp, 0, l, 0, anzahlQt, ref gewaehlt, ref gewaehltVZE);
                         // Column ranges follow the array layout: own type, then short variant,
                         // then alternative type.
-                        FillQuerkraftTragstufenList(array, ele, isoTypKurz, 0, l, anzahlQt, anzahlQt + anzahlQtKurz, ref gewaehlt, ref gewaehltVZE);
-                        FillQuerkraftTragstufenList(array, ele, isoTypAlt, 0, l, anzahlQt + anzahlQtKurz, anzahlQt + anzahlQtKurz + anzahlQtAlt, ref gewaehlt, ref gewaehltVZE);
+                        FillQuerkraftTragstufenList(tragstufen, ele, isoTypKurz, 0, l, anzahlQt, anzahlQt + anzahlQtKurz, ref gewaehlt, ref gewaehltVZE);
+                        FillQuerkraftTragstufenList(tragstufen, ele, isoTypAlt, 0, l, anzahlQt + anzahlQtKurz, anzahlQt + anzahlQtKurz + anzahlQtAlt, ref gewaehlt, ref gewaehltVZE);
                     }
                 }
             }
@@ -544,20 +543,16 @@ namespace IsoDesign
                 {
                     ip_ts[me, i].Bezeichnung += "P ";
                 }
-                Iso_Tragstufe tragstufe = ip_ts[me, i];
                 // Shear class index is relative to the start of this column range.
-                tragstufe.Bezeichnung = tragstufe.Bezeichnung + isoTyp.Get_QuerkraftTragstufe(i - va, me) + " ";
+                ip_ts[me, i].Bezeichnung += isoTyp.Get_QuerkraftTragstufe(i - va, me) + " ";
                 if (ele.randTyp == EdgeType.eingespannt)
                 {
-                    Iso_Tragstufe tragstufe2 = ip_ts[me, i];
-                    tragstufe2.Bezeichnung = tragstufe2.Bezeichnung + "cv" + IsoDesign.Data.Const.Betondeckung[cv].ToString() + " ";
+                    ip_ts[me, i].Bezeichnung += "cv" + IsoDesign.Data.Const.Betondeckung[cv].ToString() + " ";
                 }
-                Iso_Tragstufe tragstufe3 = ip_ts[me, i];
-                tragstufe3.Bezeichnung = tragstufe3.Bezeichnung + "h" + IsoTyp.Elementhoehe[hIndex];
+                ip_ts[me, i].Bezeichnung += "h" + IsoTyp.Elementhoehe[hIndex];
                 if (ele.memberType != 0)
                 {
-                    Iso_Tragstufe tragstufe4 = ip_ts[me, i];
-                    tragstufe4.Bezeichnung = tragstufe4.Bezeichnung + " " + isoTyp.Get_BezZusatz(ele.memberType);
+                    ip_ts[me, i].Bezeichnung += " " + isoTyp.Get_BezZusatz(ele.memberType);
                 }
                 SetForeignE(position, ip_ts[me, i]);
                 ip_ts[me, i].isVZE = isoTyp.isVZE(me - ma, i - va, hIndex);
