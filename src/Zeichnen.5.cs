@@ -176,26 +176,26 @@ namespace IsoDesign
                 {
                     // Bar counts are per metre of length and then rounded. Example: 4 bars/m times
                     // 1.25 m gives 5. The division by 1 has no effect.
-                    anzQStabS = (int)Math.Round((double)ele.isoTyp.Get_Anz_ZStab(druckTyp) * l / 1);
+                    anzQStabS = (int)Math.Round(ele.isoTyp.Get_Anz_ZStab(druckTyp) * l / 1);
                     // Diameter and anchorage lengths come in millimetres and are converted to
                     // metres.
-                    QS_d = (double)(ele.isoTyp.Get_D_ZStab(druckTyp)) / 1000.0; //Durchmesser
-                    QS_lbd = (double)(ele.isoTyp.Get_Lbd_ZStab_Balkon(druckTyp)) / 1000.0; //Länge
-                    QS_lbd_dcke = (double)(ele.isoTyp.Get_Lbd_ZStab_Decke(druckTyp)) / 1000.0;
+                    QS_d = ele.isoTyp.Get_D_ZStab(druckTyp) / 1000.0; //Durchmesser
+                    QS_lbd = ele.isoTyp.Get_Lbd_ZStab_Balkon(druckTyp) / 1000.0; //Länge
+                    QS_lbd_dcke = ele.isoTyp.Get_Lbd_ZStab_Decke(druckTyp) / 1000.0;
 
                     // Connections to a wall above or below use a different anchorage length on the
                     // slab side.
                     if (position.AnschlussTyp == MemberType.WandOben || position.AnschlussTyp == MemberType.WandUnten)
-                        QS_lbd_dcke = (double)(ele.isoTyp.Get_Lbd_ZStab_Decke_Wand(druckTyp)) / 1000.0;
+                        QS_lbd_dcke = ele.isoTyp.Get_Lbd_ZStab_Decke_Wand(druckTyp) / 1000.0;
                 }
                 else if (ele.randTyp == EdgeType.gelenkig)
                 {
-                    anzQStabS = (int)Math.Round((double)ele.isoTyp.Get_Anz_QStabS(querTyp, druckTyp) * l / 1);
+                    anzQStabS = (int)Math.Round(ele.isoTyp.Get_Anz_QStabS(querTyp, druckTyp) * l / 1);
                     if (ele.isKurzEle)
                         anzQStabS = (int)Math.Round((double)ele.isoTyp.Get_Anz_QStabS(querTyp, druckTyp) * 1);
-                    QS_d = (double)(ele.isoTyp.Get_D_QStabS(querTyp, druckTyp)) / 1000.0;
-                    QS_lbd = (double)(ele.isoTyp.Get_Lbd_QStab_Balkon(querTyp, druckTyp)) / 1000.0;
-                    QS_lbd_dcke = (double)(ele.isoTyp.Get_Lbd_QStab_Decke(querTyp, druckTyp)) / 1000.0;
+                    QS_d = ele.isoTyp.Get_D_QStabS(querTyp, druckTyp) / 1000.0;
+                    QS_lbd = ele.isoTyp.Get_Lbd_QStab_Balkon(querTyp, druckTyp) / 1000.0;
+                    QS_lbd_dcke = ele.isoTyp.Get_Lbd_QStab_Decke(querTyp, druckTyp) / 1000.0;
                 }
 
                 double qs_dx = 0.0;
@@ -355,7 +355,7 @@ namespace IsoDesign
                         {
                             // The bars sit centred in equal cells. Example: l = 1 m with 4 bars
                             // gives positions 0.125, 0.375, 0.625 and 0.875.
-                            double x = (double)0.5 * (double)qs_dx + (double)i * qs_dx;
+                            double x = 0.5 * qs_dx + i * qs_dx;
                             double lab = QS_lbd + d;
                             double lbe = -QS_lbd_dcke;
 
@@ -381,7 +381,7 @@ namespace IsoDesign
                     }
                     else
                     {
-                        anzQStabS = (int)Math.Round((double)ele.isoTyp.Get_Anz_DStab(tragstufebezug) * l / 1);
+                        anzQStabS = (int)Math.Round(ele.isoTyp.Get_Anz_DStab(tragstufebezug) * l / 1);
                     }
                     if (ele.isCE)
                         anzQStabS = ele.isoTyp.Get_Anz_DStab(tragstufebezug);
@@ -390,8 +390,8 @@ namespace IsoDesign
                         // The spacing uses drawLength, not the possibly shifted l used above.
                         qs_dx = ele.drawLength / anzQStabS;
 
-                        QS_d = (double)(ele.isoTyp.Get_D_DStab(tragstufebezug)) / 1000.0;
-                        double DS_lbd = (double)(ele.isoTyp.Get_Lbd_DStab(druckTyp, querTyp)) / 1000.0;
+                        QS_d = ele.isoTyp.Get_D_DStab(tragstufebezug) / 1000.0;
+                        double DS_lbd = ele.isoTyp.Get_Lbd_DStab(druckTyp, querTyp) / 1000.0;
                         // The anchorage length is the same on both sides for these bars.
                         double DS_lbd_dcke = DS_lbd;
 
