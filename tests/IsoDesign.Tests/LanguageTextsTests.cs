@@ -18,7 +18,7 @@ namespace IsoDesign.Tests
                 Assert.True(lines.Length >= 450, lines.Length.ToString());
                 // IsoPosition_ "hBalkon_": string.Format(Sprachliste[108], minimum, unit)
                 Assert.Contains("16 cm", string.Format(lines[108], 16.0, "cm"));
-                // MainWindow.8 deletePos: three placeholders project, component, position
+                // MainWindow.ProjectTree deletePos: three placeholders project, component, position
                 Assert.Contains("P3", string.Format(lines[446], "P1", "P2", "P3"));
             }
             Assert.Equal("449", Lines(Properties.Resources.numbers)[449]);
