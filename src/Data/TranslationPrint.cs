@@ -19,10 +19,6 @@ namespace IsoDesign.Data
 
                 Language sprache = aktuellePos.GetParent().GetParent().PrintLanguage;
 
-                // The list is emptied first because Add appends; without it the new language's
-                // entries would sit after the old ones and every index below would read the old
-                // language.
-                MainWindow.Sprachliste.Clear();
                 // The initial value is replaced in every case of the switch that does not throw.
                 string sprache1 = Properties.Resources.de;
 
@@ -86,11 +82,24 @@ namespace IsoDesign.Data
                         sprache1 = Properties.Resources.hun;
                         break;
 
-                    // A language without a resource here ends in the catch below, after the list
-                    // was already cleared.
+                    case Language.Spanish:
+                        sprache1 = Properties.Resources.esp;
+                        break;
+
+                    case Language.French:
+                        sprache1 = Properties.Resources.fr;
+                        break;
+
+                    // A language without a resource here ends in the catch below, before the list
+                    // is cleared, so it keeps the current language.
                     default:
                         throw new IndexOutOfRangeException();
                 }
+
+                // The list is emptied first because Add appends; without it the new language's
+                // entries would sit after the old ones and every index below would read the old
+                // language.
+                MainWindow.Sprachliste.Clear();
 
                 // Each non-empty line of the chosen resource becomes one entry, so a caption's
                 // number below is its line position in the resource once empty lines are dropped.
