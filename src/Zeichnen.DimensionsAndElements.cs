@@ -216,12 +216,11 @@ namespace IsoDesign
                 case BalconyType.Free:
                     foreach (FreeEdge fe in position.FreeEdgeList)
                     {
+                        // The list is recreated once per edge, so after the loop it holds the
+                        // edit boxes of all element lists of the edge.
+                        fe.massEditsList = new List<MassBoxEleList>();
                         foreach (List<IsoElementInfo> ieList in fe.eleLists)
                         {
-                            // The list is recreated for each element list of the edge, so after
-                            // the loop it holds only the edit boxes of the last list; edit boxes
-                            // added for earlier lists of the same edge are dropped.
-                            fe.massEditsList = new List<MassBoxEleList>();
                             foreach (IsoElementInfo ie in ieList)
                             {
                                 if (ie.randTyp == EdgeType.eingespannt || ie.randTyp == EdgeType.gelenkig || ie.randTyp == EdgeType.filler)
