@@ -13,7 +13,7 @@ namespace IsoDesign
         /// Builds the slab model for the current position, solves it linearly and stores edge
         /// displacements and rotations in position1.FEResult. Every early exit leaves the previous
         /// result in place unless it explicitly sets ResultAvailable to false, and any exception is
-        /// swallowed by the catch at the end without a message.
+        /// passed on to the caller, which shows the failure.
         /// </summary>
         public void DoCalc()
         {
@@ -1133,7 +1133,7 @@ namespace IsoDesign
             } 
             catch (Exception ex)
             {
-                return;
+                throw;
             }
         }
     }
