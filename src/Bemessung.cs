@@ -14,8 +14,8 @@ namespace IsoDesign
 
         /// <summary>
         /// Does nothing when the current position has no results. Any exception inside the loop is
-        /// swallowed, leaving elements processed so far with their new values and the rest
-        /// untouched.
+        /// passed on to the caller, leaving elements processed so far with their new values and
+        /// the rest untouched.
         /// </summary>
         public void bemessen()
         {
@@ -182,8 +182,7 @@ namespace IsoDesign
                 }
                 if (eleLists.Count() > 0)
                 {
-                    // Shows the first element of the first list; throws (and is swallowed) if that
-                    // list is empty.
+                    // Shows the first element of the first list; throws if that list is empty.
                     mainWindow.currentEle = eleLists[0][0];
                     mainWindow.tragstufenResults.gridTragstufe.ItemsSource = mainWindow.currentEle.tragstufenList;
                     if (mainWindow.currentEle.selected > 0)
@@ -196,6 +195,7 @@ namespace IsoDesign
             }
             catch (Exception)
             {
+                throw;
             }
         }
 

@@ -548,7 +548,7 @@ namespace IsoDesign
             }
             catch (Exception ex)
             {
-
+                Nachricht.Content = Sprachliste[208];
             }
         }
 
