@@ -111,7 +111,6 @@ namespace IsoDesign
                         ii.drawEndPoint = new Point(startX + (i + 1) * vektX, startY + (i + 1) * vektY);
                         ii.randTyp = et;
                         ii.cv = cp.BetondeckungIndex;
-                        ceCount++;
                         eleList.Add(ii); 
                     }
                     startX += ganzeAnzahl * vektX;
@@ -137,7 +136,6 @@ namespace IsoDesign
                                 iii.randTyp = EdgeType.filler;
                             }
                             iii.cv = cp.BetondeckungIndex;
-                            ceCount++;
                             eleList.Add(iii);
                         }
                         else
@@ -181,10 +179,11 @@ namespace IsoDesign
                     }
                     // Counts only elements that are not CE. The check guarantees that index - 1 is
                     // valid before the short last element is moved in front of its longer
-                    // neighbour.
+                    // neighbour; an end CE is skipped and stays at the end.
                     if (eleList.Count - ceCount > 2)
                     {
                         int index = eleList.Count - 1;
+                        if (endWithCE) index--;
                         if (eleList[index].length < 1 && eleList[index].length < eleList[index - 1].length)
                         {
                             Calc.SwitchIsoElements(eleList, index - 1, index);
